@@ -84,7 +84,7 @@ namespace GeneXus.Data.NTier
 		public int getInt( int col ) { return Convert.ToInt32( Val( col ) ?? 0 ); }
 		public long getLong( int col ) { return Convert.ToInt64( Val( col ) ?? 0 ); }
 		public decimal getDecimal( int col ) { return Convert.ToDecimal( Val( col ) ?? 0m ); }
-		public DateTime getGXDate( int col ) { return Val( col ) is DateTime d ? d.Date : DateTime.MinValue; }
+		public DateTime getGXDate( int col ) { return Val( col ) switch { DateTime d => d.Date, DateOnly o => o.ToDateTime( TimeOnly.MinValue ), _ => DateTime.MinValue }; }
 		public DateTime getGXDateTime( int col ) { return Val( col ) is DateTime d ? d : DateTime.MinValue; }
 		public bool wasNull( int col ) { return row[col - 1] is DBNull; }
 	}
