@@ -16,7 +16,7 @@ namespace GeneXus.Programs
    /// Web component for a project record form. Every control and hidden field name is prefixed with
    /// sPrefix, so several instances can share one page without their names colliding.
    /// </summary>
-   public class trnproyectos : GXWebComponent
+   public partial class trnproyectos : GXWebComponent
    {
       /// <summary>
       /// Writes the incoming parameters to hidden fields. The _CTRL fields are only written when a

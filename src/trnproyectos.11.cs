@@ -515,5 +515,36 @@ namespace GeneXus.Programs
 			AssignAttri(sPrefix, false, "A466ProyEstCon", A466ProyEstCon);
 			AssignAttri(sPrefix, false, "A464ProyEstadoHTML", A464ProyEstadoHTML);
 		}
+
+		protected void E111P33( )
+		{
+			/* 'Salir' Routine */
+			S112 ();
+			if (returnInSub) return;
+		}
+
+		public void Valid_Proysolpor( ) { Valid_Dynctrls1P33( ) ; }
+		public void Valid_Proyedit( ) { Valid_Dynctrls1P33( ) ; }
+		public void Valid_Proyavance( ) { Valid_Dynctrls1P33( ) ; }
+		public void Valid_Proytipo( ) { Valid_Dynctrls1P33( ) ; }
+		public void Valid_Proyprioridad( ) { Valid_Dynctrls1P33( ) ; }
+		public void Valid_Proyfchsol( ) { Valid_Dynctrls1P33( ) ; }
+		public void Valid_Proyfchini( ) { Valid_Dynctrls1P33( ) ; }
+		public void Valid_Proyfchfin( ) { Valid_Dynctrls1P33( ) ; }
+
+		private void Valid_Dynctrls1P33( )
+		{
+			n17ProyAreSolId = false;
+			A17ProyAreSolId = (long)(NumberUtil.Val( dynProyAreSolId.CurrentValue, "."));
+			n17ProyAreSolId = false;
+			n476ProySolPor = false;
+			A476ProySolPor = dynProySolPor.CurrentValue;
+			n476ProySolPor = false;
+			n19ProyResponsable = false;
+			A19ProyResponsable = dynProyResponsable.CurrentValue;
+			n19ProyResponsable = false;
+			/* Execute user subroutine: GXDLAVALUES1P0 */
+			dynload_actions( ) ;
+		}
 	}
 }

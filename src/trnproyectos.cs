@@ -269,6 +269,60 @@ namespace GeneXus.Programs
 			}
 		}
 
+		protected void UserMain( )
+		{
+			standaloneStartupServer( ) ;
+		}
+
+		protected void DrawControls( )
+		{
+			if ( StringUtil.Len( sPrefix) == 0 )
+			{
+				RenderHtmlHeaders( ) ;
+			}
+			RenderHtmlOpenForm( ) ;
+			GxWebStd.gx_div_start( context, divTablemain_Internalname, "TableMain") ;
+			GxWebStd.gx_div_start( context, divModal_dialog_Internalname, "modal-dialog modal-lg") ;
+			GxWebStd.gx_div_start( context, divModal_content_Internalname, "modal-content") ;
+			GxWebStd.gx_div_start( context, divModal_header_Internalname, "modal-header") ;
+			GxWebStd.gx_label_ctrl( context, lblTxt_cabecera_Internalname, lblTxt_cabecera_Caption) ;
+			GxWebStd.gx_div_end( context) ;
+			GxWebStd.gx_div_start( context, divModal_body_Internalname, "modal-body") ;
+			GxWebStd.gx_div_start( context, divTable1_Internalname, "row") ;
+			GxWebStd.gx_div_start( context, divTable3_Internalname, "col-sm-6") ;
+			GxWebStd.gx_single_line_edit( context, edtProyId_Internalname, "Id del Proyecto", A16ProyId, edtProyId_Enabled, "") ;
+			GxWebStd.gx_single_line_edit( context, edtProyNom_Internalname, "Proyecto", A20ProyNom, edtProyNom_Enabled, "") ;
+			GxWebStd.gx_html_textarea( context, edtProyDes_Internalname, "Descripción", A458ProyDes, edtProyDes_Enabled) ;
+			GxWebStd.gx_combobox_ctrl( context, dynProyAreSolId, dynProyAreSolId_Internalname, "Área Solicitante", StringUtil.Trim( StringUtil.Str( (decimal)(A17ProyAreSolId), 10, 0))) ;
+			GxWebStd.gx_combobox_ctrl( context, dynProySolPor, dynProySolPor_Internalname, "Solicitado por", StringUtil.RTrim( A476ProySolPor)) ;
+			GxWebStd.gx_single_line_edit( context, edtProyClieId_Internalname, "Cliente", h18ProyClieId, edtProyClieId_Enabled, formatLink("trnproyectos.aspx") + "?gxajaxSuggest_PROYCLIEID") ;
+			GxWebStd.gx_combobox_ctrl( context, dynProyResponsable, dynProyResponsable_Internalname, "Responsable del Proyecto", StringUtil.RTrim( A19ProyResponsable)) ;
+			GxWebStd.gx_combobox_ctrl( context, cmbProyEstado, cmbProyEstado_Internalname, "Estado", StringUtil.RTrim( A25ProyEstado)) ;
+			GxWebStd.gx_combobox_ctrl( context, cmbProyEdit, cmbProyEdit_Internalname, "Campos Editables", StringUtil.RTrim( A463ProyEdit)) ;
+			GxWebStd.gx_single_line_edit( context, edtProyAvance_Internalname, "Avance", StringUtil.LTrimStr( (decimal)(A455ProyAvance), 3, 0), edtProyAvance_Enabled, "") ;
+			GxWebStd.gx_combobox_ctrl( context, cmbProyTipoAreaGraf, cmbProyTipoAreaGraf_Internalname, "División Solicitante", StringUtil.RTrim( A27ProyTipoAreaGraf)) ;
+			GxWebStd.gx_div_end( context) ;
+			GxWebStd.gx_div_start( context, divTable2_Internalname, "col-sm-6") ;
+			GxWebStd.gx_combobox_ctrl( context, cmbProyTipo, cmbProyTipo_Internalname, "Tipo de Proyecto", StringUtil.RTrim( A26ProyTipo)) ;
+			GxWebStd.gx_combobox_ctrl( context, cmbProyPrioridad, cmbProyPrioridad_Internalname, "Prioridad", StringUtil.Trim( StringUtil.Str( (decimal)(A24ProyPrioridad), 1, 0))) ;
+			GxWebStd.gx_single_line_edit( context, edtProyFchSol_Internalname, "Fecha de Solicitud", context.localUtil.Format( A28ProyFchSol, "99/99/9999"), edtProyFchSol_Enabled, "") ;
+			GxWebStd.gx_single_line_edit( context, edtProyFchIni_Internalname, "Fecha de Inicio", context.localUtil.Format( A470ProyFchIni, "99/99/9999"), edtProyFchIni_Enabled, "") ;
+			GxWebStd.gx_single_line_edit( context, edtProyFchFin_Internalname, "Fecha Fin", context.localUtil.Format( A22ProyFchFin, "99/99/9999"), edtProyFchFin_Enabled, "") ;
+			GxWebStd.gx_single_line_edit( context, edtProyFchRep_Internalname, "Fecha Reprogramada", context.localUtil.Format( A23ProyFchRep, "99/99/9999"), edtProyFchRep_Enabled, "") ;
+			GxWebStd.gx_div_end( context) ;
+			GxWebStd.gx_div_end( context) ;
+			GxWebStd.gx_div_end( context) ;
+			GxWebStd.gx_div_start( context, divModal_footer_Internalname, "modal-footer") ;
+			GxWebStd.gx_button_ctrl( context, bttBtn_cancel_Internalname, "SALIR", sPrefix+"E'SALIR'.", 1, bttBtn_cancel_Visible, "btn btn-default") ;
+			GxWebStd.gx_button_ctrl( context, bttBtn_enter_Internalname, "Confirmar", sPrefix+"EENTER.", bttBtn_enter_Enabled, bttBtn_enter_Visible, "btn btn-primary") ;
+			GxWebStd.gx_div_end( context) ;
+			GxWebStd.gx_div_end( context) ;
+			GxWebStd.gx_div_end( context) ;
+			GxWebStd.gx_label_ctrl( context, lblTxt_script_Internalname, lblTxt_script_Caption) ;
+			GxWebStd.gx_label_ctrl( context, lblText_html_Internalname, lblText_html_Caption) ;
+			GxWebStd.gx_div_end( context) ;
+		}
+
 		protected void INITTRN( )
 		{
 			initialize_properties( ) ;
