@@ -47,7 +47,6 @@ namespace GeneXus.Data.NTier
 	{
 		string getVarchar( int col );
 		short getShort( int col );
-		int getInt( int col );
 		long getLong( int col );
 		decimal getDecimal( int col );
 		DateTime getGXDate( int col );
@@ -81,7 +80,6 @@ namespace GeneXus.Data.NTier
 		object Val( int col ) { return row[col - 1] is DBNull ? null : row[col - 1]; }
 		public string getVarchar( int col ) { return Val( col )?.ToString( ) ?? ""; }
 		public short getShort( int col ) { return Convert.ToInt16( Val( col ) ?? 0 ); }
-		public int getInt( int col ) { return Convert.ToInt32( Val( col ) ?? 0 ); }
 		public long getLong( int col ) { return Convert.ToInt64( Val( col ) ?? 0 ); }
 		public decimal getDecimal( int col ) { return Convert.ToDecimal( Val( col ) ?? 0m ); }
 		public DateTime getGXDate( int col ) { return Val( col ) switch { DateTime d => d.Date, DateOnly o => o.ToDateTime( TimeOnly.MinValue ), _ => DateTime.MinValue }; }

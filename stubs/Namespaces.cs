@@ -23,17 +23,12 @@ namespace GeneXus.Security { }
 namespace GeneXus.Services { }
 namespace GeneXus.Storage { }
 namespace GeneXus.Web.Security { }
-namespace GeneXus.Web { }
 namespace GeneXus.WebControls { }
 namespace GeneXus.WebServices { }
 namespace GeneXus.Webpanels { }
 namespace GeneXus.XML { }
 namespace GeneXus.XMLSerializer { }
 namespace GeneXus.Xml { }
-namespace GeneXus { }
-namespace System.Web { }
-namespace System.Web.UI { }
 namespace System.Web.UI.WebControls { }
-namespace System.Web.Services { }
 namespace System.Web.Services.Protocols { }
 namespace System.Web.Script.Serialization { }
