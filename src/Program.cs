@@ -1,7 +1,5 @@
 using System;
-using System.Net;
 using System.Text;
-using System.Threading.Tasks;
 using GeneXus.Application;
 using GeneXus.Data;
 using GeneXus.Encryption;

@@ -199,7 +199,8 @@ namespace GeneXus.Http
 
 		/// <summary>
 		/// Runs the Ajax event whose handler is named: sets its iparms from the posted fields, calls the
-		/// handler, sends its oparms back and writes the JSON reply.
+		/// handler, sends its oparms back (a combo only when this call loaded its items) and writes the
+		/// JSON reply.
 		/// </summary>
 		protected void dyncall( string handler )
 		{
@@ -226,7 +227,10 @@ namespace GeneXus.Http
 			{
 				object value = field.GetValue( this );
 				if ( value is GXCombobox combo )
-					AssignProp( sPrefix, false, sPrefix + fld, "Values", combo.ToJavascriptSource( ), true );
+				{
+					if ( combo.ItemCount > 0 )
+						AssignProp( sPrefix, false, sPrefix + fld, "Values", combo.ToJavascriptSource( ), true );
+				}
 				else if ( parm["ctrl"] != null )
 					AssignProp( sPrefix, false, sPrefix + (string)parm["ctrl"], (string)parm["prop"], value?.ToString( ), true );
 				else

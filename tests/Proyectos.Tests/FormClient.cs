@@ -18,6 +18,7 @@ public class App : IDisposable
 	public App( )
 	{
 		chart = Rows( "SELECT TipoAreaGraf, Estado, Cantidad FROM GraficoProyectos" );
+		Clean( );
 		Exec( @"INSERT INTO Cliente VALUES (9901,'TCliente Uno','A'),(9902,'TCliente Doble','A'),(9903,'TCliente Doble','A'),(9904,'TCliente Inactivo','I');
 			INSERT INTO Area VALUES (9901,'TArea Beta','A'),(9902,'TArea Alfa','A'),(9903,'TArea Cerrada','I');
 			INSERT INTO Usuario VALUES ('tuana','Ana','Ruiz','Soto'),('tluis','Luis','Mora','Vega');
@@ -26,13 +27,19 @@ public class App : IDisposable
 
 	public void Dispose( )
 	{
+		Clean( );
+		foreach ( object[] r in chart )
+			Exec( "INSERT INTO GraficoProyectos VALUES ($1, $2, $3)", r );
+		Factory.Dispose( );
+	}
+
+	/// <summary>Removes the tests' rows, those a broken run may have left too.</summary>
+	static void Clean( )
+	{
 		Exec( @"DELETE FROM DetalleProyecto WHERE ProyId LIKE 'T%'; DELETE FROM ResponsablesProyecto WHERE ProyId LIKE 'T%';
 			DELETE FROM PanelTareas WHERE ProyId LIKE 'T%'; DELETE FROM Pase WHERE ProyId LIKE 'T%'; DELETE FROM ACMPROY10 WHERE ProyId LIKE 'T%';
 			DELETE FROM Auditoria WHERE AudMensaje LIKE '%TProy%'; DELETE FROM Organigrama WHERE OrgCUseCod LIKE 't%'; DELETE FROM Usuario WHERE UseCod LIKE 't%';
 			DELETE FROM Cliente WHERE CLIE_ID > 9900; DELETE FROM Area WHERE ARE_ID > 9900; DELETE FROM GraficoProyectos" );
-		foreach ( object[] r in chart )
-			Exec( "INSERT INTO GraficoProyectos VALUES ($1, $2, $3)", r );
-		Factory.Dispose( );
 	}
 
 	public static void Exec( string sql, params object[] args )
@@ -128,7 +135,10 @@ public class FormClient
 				Fields[name] = Attr( m.Groups[1].Value, "value" ) ?? "";
 		}
 		foreach ( Match m in Regex.Matches( Html, "<select [^>]*name=\"([^\"]*)\"[^>]*>(.*?)</select>", RegexOptions.Singleline ) )
-			Fields[m.Groups[1].Value] = WebUtility.HtmlDecode( Regex.Match( m.Groups[2].Value, "<option value=\"([^\"]*)\" selected" ).Groups[1].Value );
+		{
+			Match selected = Regex.Match( m.Groups[2].Value, "<option value=\"([^\"]*)\" selected" );
+			Fields[m.Groups[1].Value] = WebUtility.HtmlDecode( (selected.Success ? selected : Regex.Match( m.Groups[2].Value, "<option value=\"([^\"]*)\"" )).Groups[1].Value );
+		}
 		foreach ( Match m in Regex.Matches( Html, "<textarea [^>]*name=\"([^\"]*)\"[^>]*>(.*?)</textarea>", RegexOptions.Singleline ) )
 			Fields[m.Groups[1].Value] = WebUtility.HtmlDecode( m.Groups[2].Value );
 	}
