@@ -44,6 +44,15 @@ public class RuleTests
 	}
 
 	[Fact]
+	public async Task InsertOfAnExistingKeyIsRefusedAsDuplicate( )
+	{
+		JobTests.Seed( "TR5" );
+		FormClient form = await Enter( ",INS", new Dictionary<string, string>( JobTests.NewProject( "TR5" ) ) { ["PROYNOM"] = "TProy TR5 otro" } );
+		Assert.Contains( "Ya existe un registro con esa clave", form.Messages );
+		Assert.Equal( "TProy TR5", JobTests.One( "SELECT ProyNom FROM ACMPROY10 WHERE ProyId = 'TR5'" ) );
+	}
+
+	[Fact]
 	public async Task AmbiguousClientNameIsRefusedOnSave( )
 	{
 		FormClient form = await Enter( ",INS", new Dictionary<string, string>( JobTests.NewProject( "TR2" ) ) { ["PROYCLIEID"] = "TCliente Doble" } );
