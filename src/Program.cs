@@ -1,4 +1,5 @@
 using System;
+using System.Collections.Generic;
 using System.Text;
 using GeneXus.Application;
 using GeneXus.Data;
@@ -36,20 +37,32 @@ static void HostPage( GxContext context )
 	context.HttpContext.Response.ContentType = "text/html; charset=utf-8";
 	context.WriteHtmlText( "<!DOCTYPE html><html><head><meta charset=\"utf-8\"><title>Datos del Proyecto</title></head><body><form method=\"post\">" );
 	int messagesAt = context.Output.Length;
+	List<msglist> shown = new List<msglist>( );
+	bool fresh = true;
 	if ( context.GetRequestMethod( ) == "POST" && evt.StartsWith( "W0002" ) )
 	{
 		component.componentprepare( parms );
 		component.componentprocess( "W0002", "", evt.Substring( 5 ) );
+		// An event that queued the form's refresh is followed, as by the runtime's client, by a fresh draw
+		// of the same id and mode, below the event's messages.
+		fresh = context.WillRefreshForm( );
+		if ( fresh )
+		{
+			shown.Add( context.ComponentMessages["W0002"] );
+			context.Output.Length = messagesAt;
+			component = new trnproyectos( context );
+		}
 	}
-	else
+	if ( fresh )
 	{
 		component.setjustcreated( );
 		component.componentprepare( parms );
 		component.componentstart( );
 	}
 	component.componentdraw( );
+	shown.AddRange( context.ComponentMessages.Values );
 	StringBuilder messages = new StringBuilder( );
-	foreach ( msglist list in context.ComponentMessages.Values )
+	foreach ( msglist list in shown )
 		foreach ( msglist.Item m in list.Items )
 		{
 			bool success = m.Text.EndsWith( " [[success]]" );

@@ -240,6 +240,7 @@ namespace GeneXus.Application
 		}
 
 		public void DoAjaxRefreshForm( ) { commands.Add( new JsonObject { ["refresh_form"] = true } ); }
+		public bool WillRefreshForm( ) { return commands.Any( c => c["refresh_form"] != null ); }
 		public void DispatchAjaxCommands( ) { Write( new JsonObject { ["gxCommands"] = commands.DeepClone( ) }.ToJsonString( ), true ); }
 
 		public void AssignAttri( string prefix, string name, string value ) { values[prefix + name] = value; }

@@ -81,7 +81,7 @@ namespace GeneXus.Utils
 
 		public static bool CheckEncryptedHash( string value, string hash, string key )
 		{
-			return CryptographicOperations.FixedTimeEquals( Encoding.UTF8.GetBytes( GeneXus.Encryption.Crypto.Hash( value, key ) ), Encoding.UTF8.GetBytes( hash ?? "" ) );
+			return CryptographicOperations.FixedTimeEquals( Encoding.UTF8.GetBytes( GeneXus.Encryption.Crypto.Hash( value, GeneXus.Encryption.Crypto.GetServerKey( ) + key ) ), Encoding.UTF8.GetBytes( hash ?? "" ) );
 		}
 	}
 
@@ -173,7 +173,6 @@ namespace GeneXus.Utils
 		}
 
 		public readonly List<Item> Items = new List<Item>( );
-		public int ItemCount => Items.Count;
 		public void addItem( string text ) { addItem( text, "", 0, "" ); }
 		public void addItem( string text, int type, string att ) { addItem( text, "", type, att ); }
 		public void addItem( string text, int type, string att, bool keep ) { addItem( text, "", type, att ); }

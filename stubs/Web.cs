@@ -36,7 +36,15 @@ namespace GeneXus.Http
 		public string Name = "", WebTags = "", CurrentValue = "";
 		public int Enabled = 1;
 		public int ItemCount => items.Count;
-		public void addItem( string value, string text, int idx ) { items.Add( new[] { value, text } ); }
+		/// <summary>Adds the item, or gives the item of that value this text when the combo holds it already.</summary>
+		public void addItem( string value, string text, int idx )
+		{
+			string[] item = items.Find( i => i[0] == value );
+			if ( item == null )
+				items.Add( new[] { value, text } );
+			else
+				item[1] = text;
+		}
 		public string getItemValue( int i ) { return items[i - 1][0]; }
 		public string getItemText( int i ) { return items[i - 1][1]; }
 		public void removeAllItems( ) { items.Clear( ); }
@@ -163,7 +171,7 @@ namespace GeneXus.Http
 
 		protected string Encrypt64( string value, string key ) { return Crypto.Encrypt64( value, key ); }
 		protected string Decrypt64( string value, string key ) { return Crypto.Decrypt64( value, key ); }
-		protected string GetEncryptedHash( string value, string key ) { return Crypto.Hash( value, key ); }
+		protected string GetEncryptedHash( string value, string key ) { return Crypto.Hash( value, Crypto.GetServerKey( ) + key ); }
 
 		/// <summary>A keyed hash of the value, tied to the session and the component.</summary>
 		protected string GetSecureSignedToken( string prefix, string value, IGxContext context )

@@ -8,16 +8,20 @@ using Npgsql;
 
 namespace Proyectos.Tests;
 
-/// <summary>The program on its real database, with the rows the tests share; removed at the end.</summary>
+/// <summary>The program on its real database, with the rows the tests share; the tests' rows are removed at the end.</summary>
 public class App : IDisposable
 {
 	public const string Db = "Host=127.0.0.1;Port=5433;Database=proyectos;Username=postgres";
+	/// <summary>The ids of the projects that the tests save or that a broken save could leave.</summary>
+	static readonly string[] Projects = { "TA1", "TA2", "TA4", "TJ2", "TJ3", "TJ4", "TJ5", "TJ6", "TJ6B", "TR1", "TR1B", "TR2", "TR3", "TR4", "TR5" };
 	public readonly WebApplicationFactory<Program> Factory = new WebApplicationFactory<Program>( );
 	readonly List<object[]> chart;
+	readonly long lastAudit;
 
 	public App( )
 	{
 		chart = Rows( "SELECT TipoAreaGraf, Estado, Cantidad FROM GraficoProyectos" );
+		lastAudit = Convert.ToInt64( Rows( "SELECT COALESCE(MAX(AudId), 0) FROM Auditoria" )[0][0] );
 		Clean( );
 		Exec( @"INSERT INTO Cliente VALUES (9901,'TCliente Uno','A'),(9902,'TCliente Doble','A'),(9903,'TCliente Doble','A'),(9904,'TCliente Inactivo','I');
 			INSERT INTO Area VALUES (9901,'TArea Beta','A'),(9902,'TArea Alfa','A'),(9903,'TArea Cerrada','I');
@@ -28,18 +32,20 @@ public class App : IDisposable
 	public void Dispose( )
 	{
 		Clean( );
+		Exec( "DELETE FROM Auditoria WHERE AudId > $1 AND AudMensaje LIKE ANY($2)", lastAudit, Projects.Select( p => "%<B>TProy " + p + "%" ).ToArray( ) );
+		Exec( "DELETE FROM GraficoProyectos" );
 		foreach ( object[] r in chart )
 			Exec( "INSERT INTO GraficoProyectos VALUES ($1, $2, $3)", r );
 		Factory.Dispose( );
 	}
 
-	/// <summary>Removes the tests' rows, those a broken run may have left too.</summary>
+	/// <summary>Removes the tests' rows by their keys, those a broken run may have left too.</summary>
 	static void Clean( )
 	{
-		Exec( @"DELETE FROM DetalleProyecto WHERE ProyId LIKE 'T%'; DELETE FROM ResponsablesProyecto WHERE ProyId LIKE 'T%';
-			DELETE FROM PanelTareas WHERE ProyId LIKE 'T%'; DELETE FROM Pase WHERE ProyId LIKE 'T%'; DELETE FROM ACMPROY10 WHERE ProyId LIKE 'T%';
-			DELETE FROM Auditoria WHERE AudMensaje LIKE '%TProy%'; DELETE FROM Organigrama WHERE OrgCUseCod LIKE 't%'; DELETE FROM Usuario WHERE UseCod LIKE 't%';
-			DELETE FROM Cliente WHERE CLIE_ID > 9900; DELETE FROM Area WHERE ARE_ID > 9900; DELETE FROM GraficoProyectos" );
+		foreach ( string table in new[] { "DetalleProyecto", "ResponsablesProyecto", "PanelTareas", "Pase", "ACMPROY10" } )
+			Exec( $"DELETE FROM {table} WHERE ProyId = ANY($1)", (object)Projects );
+		Exec( @"DELETE FROM Organigrama WHERE OrgCUseCod IN ('tuana','tluis'); DELETE FROM Usuario WHERE UseCod IN ('tuana','tluis');
+			DELETE FROM Cliente WHERE CLIE_ID BETWEEN 9901 AND 9904; DELETE FROM Area WHERE ARE_ID BETWEEN 9901 AND 9903" );
 	}
 
 	public static void Exec( string sql, params object[] args )
@@ -82,7 +88,13 @@ public class FormClient
 	public string Html = "";
 	public HttpStatusCode Status;
 
-	public FormClient( App app ) { http = app.Factory.CreateClient( ); }
+	/// <summary>A browser, or with a cookie of its own, a client that sends that session cookie and keeps none.</summary>
+	public FormClient( App app, string cookie = null )
+	{
+		http = app.Factory.CreateClient( new WebApplicationFactoryClientOptions { HandleCookies = cookie == null } );
+		if ( cookie != null )
+			http.DefaultRequestHeaders.Add( "Cookie", "GX_SESSION_ID=" + cookie );
+	}
 
 	public string this[string name] => Fields.GetValueOrDefault( "W0002" + name, "" );
 	public List<string> Messages => Regex.Matches( Html, "<div class=\"gx-message [^\"]*\">(.*?)</div>" ).Select( m => m.Groups[1].Value ).ToList( );

@@ -1,4 +1,7 @@
 using System.Net;
+using System.Security.Cryptography;
+using System.Text;
+using System.Text.Json;
 
 namespace Proyectos.Tests;
 
@@ -89,7 +92,7 @@ public class JobTests
 		await form.Open( ",INS" );
 		await form.Post( ",INS", "ENTER", NewProject( "TJ3" ) );
 		Assert.Contains( "Se ha guardado  los datos del Proyecto <B>TProy TJ3</B> satisfactoriamente", form.Messages );
-		Assert.Contains( "<div id=\"W0002TXT_SCRIPT\" class=\"TextBlock\"><script>$('#MYMODAL').modal('hide')</script></div>", form.Html );
+		Assert.Equal( new[] { "", "" }, new[] { form["PROYID"], form["PROYNOM"] } );
 		object[] row = App.Rows( @"SELECT ProyNom, ProyDes, ProyClieId, ProyAreSolId, ProySolPor, ProyResponsable, ProyEstado, ProyEdit, ProyAvance, ProyTipoAreaGraf,
 			ProyTipo, ProyPrioridad, ProyFchSol, ProyFchIni, ProyFchFin, ProyFchRep, ProyUsuReg, ProyEstReg, ProyNomUsuSel, ProyPerTot, ProyHorTot FROM ACMPROY10 WHERE ProyId = 'TJ3'" ).Single( );
 		Assert.Equal( new object[] { "TProy TJ3", "nuevo", 9901L, 9901L, "Ana Ruiz Soto", "tuana", "2", "N", (short)30, "COM", "R", (short)3,
@@ -113,9 +116,11 @@ public class JobTests
 		Assert.Contains( "Se ha guardado los cambios del Proyecto <B>TProy TJ4 bis </B> satisfactoriamente", form.Messages );
 		Assert.Equal( new object[] { "TProy TJ4 bis", "5", (short)2, 6.5m, "admin" }, App.Rows( "SELECT ProyNom, ProyEstado, ProyPerTot, ProyHorTot, ProyUsuMod FROM ACMPROY10 WHERE ProyId = 'TJ4'" ).Single( ) );
 		Assert.Equal( new object[] { "4", "5" }, App.Rows( "SELECT ProyDetEst FROM DetalleProyecto WHERE ProyId = 'TJ4' ORDER BY 1" ).Select( r => r[0] ) );
+		Assert.Equal( new[] { "TProy TJ4 bis", "5", "2" }, new[] { form["PROYNOM"], form["PROYESTADO"], form["PROYPERTOT"].Trim( ) } );
 		App.Exec( "UPDATE DetalleProyecto SET ProyDetFch = '2024-03-01' WHERE ProyId = 'TJ4'" );
-		await form.Open( "TJ4,UPD" );
+		// A second change on the page that the save returned.
 		await form.Post( "TJ4,UPD", "ENTER", new Dictionary<string, string> { ["PROYAVANCE"] = "60" } );
+		Assert.Contains( "Se ha guardado los cambios del Proyecto <B>TProy TJ4 bis </B> satisfactoriamente", form.Messages );
 		Assert.Equal( (short)60, One( "SELECT ProyAvance FROM ACMPROY10 WHERE ProyId = 'TJ4'" ) );
 		Assert.Equal( new object[] { new DateTime( 2024, 3, 1 ), new DateTime( 2024, 3, 1 ) }, App.Rows( "SELECT ProyDetFch FROM DetalleProyecto WHERE ProyId = 'TJ4'" ).Select( r => r[0] ) );
 	}
@@ -129,7 +134,8 @@ public class JobTests
 		await form.Open( "TJ5,DLT" );
 		await form.Post( "TJ5,DLT", "ENTER" );
 		Assert.Empty( App.Rows( "SELECT 1 FROM ACMPROY10 WHERE ProyId = 'TJ5'" ) );
-		Assert.DoesNotContain( form.Messages, m => m.StartsWith( "No se puede" ) );
+		Assert.Equal( new[] { "El registro no existe" }, form.Messages );
+		Assert.Equal( "", form["PROYNOM"] );
 		// After Trn also runs for a delete, with no message: its audit row is removed here.
 		await Poll( "SELECT 1 FROM Auditoria WHERE AudId > $1 AND COALESCE(AudMensaje, '') = ''", lastAudit );
 		App.Exec( "DELETE FROM Auditoria WHERE AudId > $1 AND COALESCE(AudMensaje, '') = ''", lastAudit );
@@ -149,6 +155,15 @@ public class JobTests
 		await form.Post( "TJ6B,DSP", "ENTER", new Dictionary<string, string> { ["Mode"] = "UPD", ["PROYNOM"] = "TProy TJ6B cambiado" } );
 		Assert.Equal( HttpStatusCode.Forbidden, form.Status );
 		Assert.Equal( "TProy TJ6B", One( "SELECT ProyNom FROM ACMPROY10 WHERE ProyId = 'TJ6B'" ) );
+		// A session cookie the server never made gives no session key: a hash made without the server key is refused too.
+		form = new FormClient( app, "Zm9vYmFy" );
+		await form.Open( ",INS" );
+		string hidden = JsonSerializer.Serialize( new[] { new[] { "hshsalt", "W0002hshtrnproyectos" }, new[] { "Gx_mode", "INS" }, new[] { "ProyTema", "tema" },
+			new[] { "ProyAdj", "" }, new[] { "ProyMercado", "" }, new[] { "ProyHorTot", "0.0".PadLeft( 18 ) }, new[] { "ProyPerTot", "0".PadLeft( 4 ) } } );
+		string hash = Convert.ToHexString( HMACSHA256.HashData( new byte[0], Encoding.UTF8.GetBytes( hidden ) ) );
+		await form.Post( ",INS", "ENTER", new Dictionary<string, string>( NewProject( "TJ6" ) ) { ["PROYTEMA"] = "tema", ["hsh"] = hash } );
+		Assert.Equal( HttpStatusCode.Forbidden, form.Status );
+		Assert.Empty( App.Rows( "SELECT 1 FROM ACMPROY10 WHERE ProyId = 'TJ6'" ) );
 	}
 
 	[Fact]

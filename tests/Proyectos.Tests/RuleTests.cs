@@ -1,3 +1,4 @@
+using System.Text.RegularExpressions;
 using Npgsql;
 
 namespace Proyectos.Tests;
@@ -58,6 +59,12 @@ public class RuleTests
 		FormClient form = await Enter( ",INS", new Dictionary<string, string>( JobTests.NewProject( "TR2" ) ) { ["PROYCLIEID"] = "TCliente Doble" } );
 		Assert.Contains( "Hay más de un registro de Cliente con ese valor", form.Messages );
 		Assert.False( Saved( "TR2" ) );
+		// The form drawn again after the refused post lists each item of each combo once.
+		foreach ( Match combo in Regex.Matches( form.Html, "<select [^>]*>(.*?)</select>", RegexOptions.Singleline ) )
+		{
+			List<string> values = Regex.Matches( combo.Groups[1].Value, "<option value=\"([^\"]*)\"" ).Select( m => m.Groups[1].Value ).ToList( );
+			Assert.Equal( values.Distinct( ).Count( ), values.Count );
+		}
 	}
 
 	[Fact]
