@@ -253,9 +253,8 @@ namespace GeneXus.Programs {
             GX_FocusControl = edtProyFchIni_Internalname;
             AssignAttri(sPrefix, false, "GX_FocusControl", GX_FocusControl);
          }
-         // Start must not be after end. An empty end date is DateTime.MinValue, so any start date
-         // that is set fails this check.
-         if ( A470ProyFchIni > A22ProyFchFin )
+         // Start must not be after end. An empty end date (DateTime.MinValue) sets no limit.
+         if ( ( A470ProyFchIni > A22ProyFchFin ) && ! (DateTime.MinValue==A22ProyFchFin) )
          {
             GX_msglist.addItem("La fecha de inicio debe ser menor a la fecha fin del proyecto", 1, "PROYFCHINI");
             AnyError = 1;

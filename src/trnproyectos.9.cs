@@ -222,9 +222,13 @@ namespace GeneXus.Programs {
          n458ProyDes = false;
          AssignAttri(sPrefix, false, "A458ProyDes", A458ProyDes);
          n458ProyDes = (String.IsNullOrEmpty(StringUtil.RTrim( A458ProyDes)) ? true : false);
-         // Only the cached text for the client id is cleared here; the id itself keeps its value,
-         // and its original is reset with the other Z fields below.
+         // The client id is cleared with its text; its original is reset with the other Z fields
+         // below.
          h18ProyClieId = "";
+         A18ProyClieId = 0;
+         n18ProyClieId = false;
+         AssignAttri(sPrefix, false, "A18ProyClieId", StringUtil.LTrimStr( (decimal)(A18ProyClieId), 10, 0));
+         n18ProyClieId = ((0==A18ProyClieId) ? true : false);
          A17ProyAreSolId = 0;
          n17ProyAreSolId = false;
          AssignAttri(sPrefix, false, "A17ProyAreSolId", StringUtil.LTrimStr( (decimal)(A17ProyAreSolId), 10, 0));

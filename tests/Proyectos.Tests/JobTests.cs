@@ -118,10 +118,10 @@ public class JobTests
 		Assert.Equal( new object[] { "4", "5" }, App.Rows( "SELECT ProyDetEst FROM DetalleProyecto WHERE ProyId = 'TJ4' ORDER BY 1" ).Select( r => r[0] ) );
 		Assert.Equal( new[] { "TProy TJ4 bis", "5", "2" }, new[] { form["PROYNOM"], form["PROYESTADO"], form["PROYPERTOT"].Trim( ) } );
 		App.Exec( "UPDATE DetalleProyecto SET ProyDetFch = '2024-03-01' WHERE ProyId = 'TJ4'" );
-		// A second change on the page that the save returned.
-		await form.Post( "TJ4,UPD", "ENTER", new Dictionary<string, string> { ["PROYAVANCE"] = "60" } );
+		// A second change on the page that the save returned; the end date is optional.
+		await form.Post( "TJ4,UPD", "ENTER", new Dictionary<string, string> { ["PROYAVANCE"] = "60", ["PROYFCHFIN"] = "" } );
 		Assert.Contains( "Se ha guardado los cambios del Proyecto <B>TProy TJ4 bis </B> satisfactoriamente", form.Messages );
-		Assert.Equal( (short)60, One( "SELECT ProyAvance FROM ACMPROY10 WHERE ProyId = 'TJ4'" ) );
+		Assert.Equal( new object[] { (short)60, DBNull.Value }, App.Rows( "SELECT ProyAvance, ProyFchFin FROM ACMPROY10 WHERE ProyId = 'TJ4'" ).Single( ) );
 		Assert.Equal( new object[] { new DateTime( 2024, 3, 1 ), new DateTime( 2024, 3, 1 ) }, App.Rows( "SELECT ProyDetFch FROM DetalleProyecto WHERE ProyId = 'TJ4'" ).Select( r => r[0] ) );
 	}
 
