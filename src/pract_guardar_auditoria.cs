@@ -93,9 +93,9 @@ namespace GeneXus.Programs
 		{
 			for ( int i = 0 ; i < 5 ; i++ )
 			{
-				stmt.SetParameter(i+1, (string)parms[i]);
+				stmt.SetParameter(i+1, parms[i]);
 			}
-			stmt.SetParameter(6, (DateTime)parms[5]);
+			stmt.SetParameter(6, parms[5]);
 		}
 
 		public string getDataStoreName( )

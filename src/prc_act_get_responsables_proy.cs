@@ -101,7 +101,7 @@ namespace GeneXus.Programs
 		                           IFieldSetter stmt ,
 		                           Object[] parms )
 		{
-			stmt.SetParameter(1, (string)parms[0]);
+			stmt.SetParameter(1, parms[0]);
 		}
 
 		public string getDataStoreName( )

@@ -82,9 +82,9 @@ namespace GeneXus.Programs
 		                           IFieldSetter stmt ,
 		                           Object[] parms )
 		{
-			stmt.SetParameter(1, (string)parms[0]);
-			stmt.SetParameter(2, (string)parms[1]);
-			stmt.SetParameter(3, (DateTime)parms[2]);
+			stmt.SetParameter(1, parms[0]);
+			stmt.SetParameter(2, parms[1]);
+			stmt.SetParameter(3, parms[2]);
 		}
 
 		public string getDataStoreName( )

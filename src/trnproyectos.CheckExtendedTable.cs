@@ -29,7 +29,7 @@ namespace GeneXus.Programs {
          // Gx_BScreen is set to 1 and pushed to the client before standaloneModal runs, so that
          // call already sees this value.
          Gx_BScreen = 1;
-         AssignAttri(sPrefix, false, "Gx_BScreen", StringUtil.Str( (decimal)(Gx_BScreen), 1, 0));
+         AssignAttri(sPrefix, false, "Gx_BScreen", StringUtil.Str( Gx_BScreen, 1, 0));
          standaloneModal( ) ;
          // h18ProyClieId is the client text typed into the form. When it is blank, the client id
          // is cleared and marked null, because the id is 0.
@@ -38,9 +38,9 @@ namespace GeneXus.Programs {
             nIsDirty_33 = 1;
             A18ProyClieId = 0;
             n18ProyClieId = false;
-            AssignAttri(sPrefix, false, "A18ProyClieId", StringUtil.LTrimStr( (decimal)(A18ProyClieId), 10, 0));
+            AssignAttri(sPrefix, false, "A18ProyClieId", StringUtil.LTrimStr( A18ProyClieId, 10, 0));
             // The null flag follows the value: a client id of 0 is stored as null.
-            n18ProyClieId = (bool)((0==A18ProyClieId) ? true : false);
+            n18ProyClieId = (0==A18ProyClieId);
          }
          else
          {
@@ -55,10 +55,10 @@ namespace GeneXus.Programs {
             // The id and its null flag are read from the first row and assigned twice. The repeat
             // leaves the same values in place.
             A18ProyClieId = T001P11_A18ProyClieId[0];
-            AssignAttri(sPrefix, false, "A18ProyClieId", StringUtil.LTrimStr( (decimal)(A18ProyClieId), 10, 0));
+            AssignAttri(sPrefix, false, "A18ProyClieId", StringUtil.LTrimStr( A18ProyClieId, 10, 0));
             n18ProyClieId = T001P11_n18ProyClieId[0];
             A18ProyClieId = T001P11_A18ProyClieId[0];
-            AssignAttri(sPrefix, false, "A18ProyClieId", StringUtil.LTrimStr( (decimal)(A18ProyClieId), 10, 0));
+            AssignAttri(sPrefix, false, "A18ProyClieId", StringUtil.LTrimStr( A18ProyClieId, 10, 0));
             n18ProyClieId = T001P11_n18ProyClieId[0];
             // When a first row exists, one more row is read. A second match means the name fits
             // more than one client, which is reported as ambiguous. With exactly one match, the id
@@ -78,7 +78,7 @@ namespace GeneXus.Programs {
             {
                // No row matched. The id is left as read, and its null flag is set again from the
                // rule that 0 means null.
-               n18ProyClieId = (bool)((0==A18ProyClieId) ? true : false);
+               n18ProyClieId = (0==A18ProyClieId);
             }
             pr_default.close(9);
          }
@@ -124,8 +124,8 @@ namespace GeneXus.Programs {
             nIsDirty_33 = 1;
             A18ProyClieId = 0;
             n18ProyClieId = false;
-            AssignAttri(sPrefix, false, "A18ProyClieId", StringUtil.LTrimStr( (decimal)(A18ProyClieId), 10, 0));
-            n18ProyClieId = (bool)((0==A18ProyClieId) ? true : false);
+            AssignAttri(sPrefix, false, "A18ProyClieId", StringUtil.LTrimStr( A18ProyClieId, 10, 0));
+            n18ProyClieId = (0==A18ProyClieId);
          }
          else
          {
@@ -136,10 +136,10 @@ namespace GeneXus.Programs {
             /* Using cursor T001P13 */
             pr_default.execute(11, new Object[] {n457ProyClie, A457ProyClie});
             A18ProyClieId = T001P13_A18ProyClieId[0];
-            AssignAttri(sPrefix, false, "A18ProyClieId", StringUtil.LTrimStr( (decimal)(A18ProyClieId), 10, 0));
+            AssignAttri(sPrefix, false, "A18ProyClieId", StringUtil.LTrimStr( A18ProyClieId, 10, 0));
             n18ProyClieId = T001P13_n18ProyClieId[0];
             A18ProyClieId = T001P13_A18ProyClieId[0];
-            AssignAttri(sPrefix, false, "A18ProyClieId", StringUtil.LTrimStr( (decimal)(A18ProyClieId), 10, 0));
+            AssignAttri(sPrefix, false, "A18ProyClieId", StringUtil.LTrimStr( A18ProyClieId, 10, 0));
             n18ProyClieId = T001P13_n18ProyClieId[0];
             if ( (pr_default.getStatus(11) != 101) )
             {
@@ -154,7 +154,7 @@ namespace GeneXus.Programs {
             }
             else
             {
-               n18ProyClieId = (bool)((0==A18ProyClieId) ? true : false);
+               n18ProyClieId = (0==A18ProyClieId);
             }
             pr_default.close(11);
          }
@@ -318,7 +318,7 @@ namespace GeneXus.Programs {
          // for aria-valuenow, the CSS width and the screen-reader text. For example, 45 gives
          // "width:45%". The bar is built before the limit check below, so a value over 100 still
          // produces a bar wider than its container.
-         A456ProyAvancHTML = "<div class=\"progress\"><div class=\"progress-bar progress-bar-green\" role=\"progressbar\" aria-valuenow=\"" + StringUtil.Trim( StringUtil.Str( (decimal)(A455ProyAvance), 3, 0)) + "\" aria-valuemin=\"0\" aria-valuemax=\"100\" style=\"width:" + StringUtil.Trim( StringUtil.Str( (decimal)(A455ProyAvance), 3, 0)) + "%\"><span class=\"sr-only\">" + StringUtil.Trim( StringUtil.Str( (decimal)(A455ProyAvance), 3, 0)) + "%" + "</span></div></div>";
+         A456ProyAvancHTML = "<div class=\"progress\"><div class=\"progress-bar progress-bar-green\" role=\"progressbar\" aria-valuenow=\"" + StringUtil.Trim( StringUtil.Str( A455ProyAvance, 3, 0)) + "\" aria-valuemin=\"0\" aria-valuemax=\"100\" style=\"width:" + StringUtil.Trim( StringUtil.Str( A455ProyAvance, 3, 0)) + "%\"><span class=\"sr-only\">" + StringUtil.Trim( StringUtil.Str( A455ProyAvance, 3, 0)) + "%" + "</span></div></div>";
          AssignAttri(sPrefix, false, "A456ProyAvancHTML", A456ProyAvancHTML);
          // Only the upper limit of 100 is checked. No lower bound is tested here.
          if ( A455ProyAvance > 100 )

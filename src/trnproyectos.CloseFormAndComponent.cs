@@ -43,25 +43,25 @@ namespace GeneXus.Programs {
          // Numbers are written with "." as the decimal point and no thousands separator, whatever
          // the locale, and left-trimmed; progress, for example, goes out as at most 3 digits, so
          // 75 becomes "75".
-         GxWebStd.gx_hidden_field( context, sPrefix+"Z455ProyAvance", StringUtil.LTrim( StringUtil.NToC( (decimal)(Z455ProyAvance), 3, 0, ".", "")));
+         GxWebStd.gx_hidden_field( context, sPrefix+"Z455ProyAvance", StringUtil.LTrim( StringUtil.NToC( Z455ProyAvance, 3, 0, ".", "")));
          GxWebStd.gx_hidden_field( context, sPrefix+"Z453ProyAdj", Z453ProyAdj);
-         GxWebStd.gx_hidden_field( context, sPrefix+"Z24ProyPrioridad", StringUtil.LTrim( StringUtil.NToC( (decimal)(Z24ProyPrioridad), 1, 0, ".", "")));
+         GxWebStd.gx_hidden_field( context, sPrefix+"Z24ProyPrioridad", StringUtil.LTrim( StringUtil.NToC( Z24ProyPrioridad, 1, 0, ".", "")));
          GxWebStd.gx_hidden_field( context, sPrefix+"Z26ProyTipo", Z26ProyTipo);
          GxWebStd.gx_hidden_field( context, sPrefix+"Z474ProyMercado", Z474ProyMercado);
          GxWebStd.gx_hidden_field( context, sPrefix+"Z21ProyEstReg", Z21ProyEstReg);
          // Total hours keep one decimal place, so 12.5 is sent as "12.5".
          GxWebStd.gx_hidden_field( context, sPrefix+"Z473ProyHorTot", StringUtil.LTrim( StringUtil.NToC( Z473ProyHorTot, 18, 1, ".", "")));
-         GxWebStd.gx_hidden_field( context, sPrefix+"Z484ProyPerTot", StringUtil.LTrim( StringUtil.NToC( (decimal)(Z484ProyPerTot), 4, 0, ".", "")));
-         GxWebStd.gx_hidden_field( context, sPrefix+"Z18ProyClieId", StringUtil.LTrim( StringUtil.NToC( (decimal)(Z18ProyClieId), 10, 0, ".", "")));
-         GxWebStd.gx_hidden_field( context, sPrefix+"Z17ProyAreSolId", StringUtil.LTrim( StringUtil.NToC( (decimal)(Z17ProyAreSolId), 10, 0, ".", "")));
+         GxWebStd.gx_hidden_field( context, sPrefix+"Z484ProyPerTot", StringUtil.LTrim( StringUtil.NToC( Z484ProyPerTot, 4, 0, ".", "")));
+         GxWebStd.gx_hidden_field( context, sPrefix+"Z18ProyClieId", StringUtil.LTrim( StringUtil.NToC( Z18ProyClieId, 10, 0, ".", "")));
+         GxWebStd.gx_hidden_field( context, sPrefix+"Z17ProyAreSolId", StringUtil.LTrim( StringUtil.NToC( Z17ProyAreSolId, 10, 0, ".", "")));
          GxWebStd.gx_hidden_field( context, sPrefix+"Z27ProyTipoAreaGraf", Z27ProyTipoAreaGraf);
          GxWebStd.gx_hidden_field( context, sPrefix+"Z25ProyEstado", Z25ProyEstado);
          GxWebStd.gx_hidden_field( context, sPrefix+"Z19ProyResponsable", Z19ProyResponsable);
          GxWebStd.gx_hidden_field( context, sPrefix+"wcpOAV7ProyId", wcpOAV7ProyId);
          GxWebStd.gx_hidden_field( context, sPrefix+"wcpOGx_mode", StringUtil.RTrim( wcpOGx_mode));
          GxWebStd.gx_hidden_field( context, sPrefix+"O25ProyEstado", O25ProyEstado);
-         GxWebStd.gx_hidden_field( context, sPrefix+"IsConfirmed", StringUtil.LTrim( StringUtil.NToC( (decimal)(IsConfirmed), 4, 0, ".", "")));
-         GxWebStd.gx_hidden_field( context, sPrefix+"IsModified", StringUtil.LTrim( StringUtil.NToC( (decimal)(IsModified), 4, 0, ".", "")));
+         GxWebStd.gx_hidden_field( context, sPrefix+"IsConfirmed", StringUtil.LTrim( StringUtil.NToC( IsConfirmed, 4, 0, ".", "")));
+         GxWebStd.gx_hidden_field( context, sPrefix+"IsModified", StringUtil.LTrim( StringUtil.NToC( IsModified, 4, 0, ".", "")));
          GxWebStd.gx_hidden_field( context, sPrefix+"Mode", StringUtil.RTrim( Gx_mode));
          GxWebStd.gx_hidden_field( context, sPrefix+"vMODE", StringUtil.RTrim( Gx_mode));
          GxWebStd.gx_hidden_field( context, sPrefix+"vMENSAJE", AV11Mensaje);
@@ -86,14 +86,14 @@ namespace GeneXus.Programs {
          GxWebStd.gx_hidden_field( context, sPrefix+"PROYFCHREG", context.localUtil.TToC( A472ProyFchReg, 10, 8, 0, 0, "/", ":", " "));
          GxWebStd.gx_hidden_field( context, sPrefix+"PROYUSUMOD", A489ProyUsuMod);
          GxWebStd.gx_hidden_field( context, sPrefix+"PROYFCHMOD", context.localUtil.TToC( A471ProyFchMod, 10, 8, 0, 0, "/", ":", " "));
-         GxWebStd.gx_hidden_field( context, sPrefix+"vGXBSCREEN", StringUtil.LTrim( StringUtil.NToC( (decimal)(Gx_BScreen), 1, 0, ".", "")));
+         GxWebStd.gx_hidden_field( context, sPrefix+"vGXBSCREEN", StringUtil.LTrim( StringUtil.NToC( Gx_BScreen, 1, 0, ".", "")));
          GxWebStd.gx_hidden_field( context, sPrefix+"PROYESTREG", A21ProyEstReg);
-         GxWebStd.gx_hidden_field( context, sPrefix+"GXHCPROYCLIEID", StringUtil.LTrim( StringUtil.NToC( (decimal)(A18ProyClieId), 10, 0, ".", "")));
+         GxWebStd.gx_hidden_field( context, sPrefix+"GXHCPROYCLIEID", StringUtil.LTrim( StringUtil.NToC( A18ProyClieId, 10, 0, ".", "")));
          GxWebStd.gx_hidden_field( context, sPrefix+"PROYTEMA", A488ProyTema);
          GxWebStd.gx_hidden_field( context, sPrefix+"PROYADJ", A453ProyAdj);
          GxWebStd.gx_hidden_field( context, sPrefix+"PROYMERCADO", A474ProyMercado);
          GxWebStd.gx_hidden_field( context, sPrefix+"PROYHORTOT", StringUtil.LTrim( StringUtil.NToC( A473ProyHorTot, 18, 1, ".", "")));
-         GxWebStd.gx_hidden_field( context, sPrefix+"PROYPERTOT", StringUtil.LTrim( StringUtil.NToC( (decimal)(A484ProyPerTot), 4, 0, ".", "")));
+         GxWebStd.gx_hidden_field( context, sPrefix+"PROYPERTOT", StringUtil.LTrim( StringUtil.NToC( A484ProyPerTot, 4, 0, ".", "")));
          GxWebStd.gx_hidden_field( context, sPrefix+"PROYDIVNOM", A462ProyDivNom);
          GxWebStd.gx_hidden_field( context, sPrefix+"PROYDIVDES", A461ProyDivDes);
          GxWebStd.gx_hidden_field( context, sPrefix+"PROYESTNOM", A468ProyEstNom);
@@ -185,13 +185,13 @@ namespace GeneXus.Programs {
          n490ProyUsuReg = false;
          AssignAttri(sPrefix, false, "A490ProyUsuReg", A490ProyUsuReg);
          // DateTime.MinValue stands for "no date" throughout this form.
-         A472ProyFchReg = (DateTime)(DateTime.MinValue);
+         A472ProyFchReg = DateTime.MinValue;
          n472ProyFchReg = false;
          AssignAttri(sPrefix, false, "A472ProyFchReg", context.localUtil.TToC( A472ProyFchReg, 10, 8, 0, 3, "/", ":", " "));
          A489ProyUsuMod = "";
          n489ProyUsuMod = false;
          AssignAttri(sPrefix, false, "A489ProyUsuMod", A489ProyUsuMod);
-         A471ProyFchMod = (DateTime)(DateTime.MinValue);
+         A471ProyFchMod = DateTime.MinValue;
          n471ProyFchMod = false;
          AssignAttri(sPrefix, false, "A471ProyFchMod", context.localUtil.TToC( A471ProyFchMod, 10, 8, 0, 3, "/", ":", " "));
          A487ProyResponsableHTML = "";
@@ -227,11 +227,11 @@ namespace GeneXus.Programs {
          h18ProyClieId = "";
          A18ProyClieId = 0;
          n18ProyClieId = false;
-         AssignAttri(sPrefix, false, "A18ProyClieId", StringUtil.LTrimStr( (decimal)(A18ProyClieId), 10, 0));
+         AssignAttri(sPrefix, false, "A18ProyClieId", StringUtil.LTrimStr( A18ProyClieId, 10, 0));
          n18ProyClieId = ((0==A18ProyClieId) ? true : false);
          A17ProyAreSolId = 0;
          n17ProyAreSolId = false;
-         AssignAttri(sPrefix, false, "A17ProyAreSolId", StringUtil.LTrimStr( (decimal)(A17ProyAreSolId), 10, 0));
+         AssignAttri(sPrefix, false, "A17ProyAreSolId", StringUtil.LTrimStr( A17ProyAreSolId, 10, 0));
          // Zero counts as no area, so a zero id is saved as null instead of pointing at area 0.
          n17ProyAreSolId = ((0==A17ProyAreSolId) ? true : false);
          A454ProyAreSol = "";
@@ -263,7 +263,7 @@ namespace GeneXus.Programs {
          n463ProyEdit = (String.IsNullOrEmpty(StringUtil.RTrim( A463ProyEdit)) ? true : false);
          A455ProyAvance = 0;
          n455ProyAvance = false;
-         AssignAttri(sPrefix, false, "A455ProyAvance", StringUtil.LTrimStr( (decimal)(A455ProyAvance), 3, 0));
+         AssignAttri(sPrefix, false, "A455ProyAvance", StringUtil.LTrimStr( A455ProyAvance, 3, 0));
          n455ProyAvance = ((0==A455ProyAvance) ? true : false);
          A27ProyTipoAreaGraf = "";
          n27ProyTipoAreaGraf = false;
@@ -297,7 +297,7 @@ namespace GeneXus.Programs {
          AssignAttri(sPrefix, false, "A453ProyAdj", A453ProyAdj);
          A24ProyPrioridad = 0;
          n24ProyPrioridad = false;
-         AssignAttri(sPrefix, false, "A24ProyPrioridad", StringUtil.Str( (decimal)(A24ProyPrioridad), 1, 0));
+         AssignAttri(sPrefix, false, "A24ProyPrioridad", StringUtil.Str( A24ProyPrioridad, 1, 0));
          n24ProyPrioridad = ((0==A24ProyPrioridad) ? true : false);
          A19ProyResponsable = "";
          n19ProyResponsable = false;
@@ -329,7 +329,7 @@ namespace GeneXus.Programs {
          AssignAttri(sPrefix, false, "A473ProyHorTot", StringUtil.LTrimStr( A473ProyHorTot, 18, 1));
          A484ProyPerTot = 0;
          n484ProyPerTot = false;
-         AssignAttri(sPrefix, false, "A484ProyPerTot", StringUtil.LTrimStr( (decimal)(A484ProyPerTot), 4, 0));
+         AssignAttri(sPrefix, false, "A484ProyPerTot", StringUtil.LTrimStr( A484ProyPerTot, 4, 0));
          A21ProyEstReg = "A";
          n21ProyEstReg = false;
          AssignAttri(sPrefix, false, "A21ProyEstReg", A21ProyEstReg);
@@ -342,9 +342,9 @@ namespace GeneXus.Programs {
          // clearing them here means a new record has nothing to compare against.
          Z477ProyNomUsuSel = "";
          Z490ProyUsuReg = "";
-         Z472ProyFchReg = (DateTime)(DateTime.MinValue);
+         Z472ProyFchReg = DateTime.MinValue;
          Z489ProyUsuMod = "";
-         Z471ProyFchMod = (DateTime)(DateTime.MinValue);
+         Z471ProyFchMod = DateTime.MinValue;
          Z488ProyTema = "";
          Z20ProyNom = "";
          Z458ProyDes = "";
@@ -415,8 +415,8 @@ namespace GeneXus.Programs {
          {
             return  ;
          }
-         sCtrlAV7ProyId = (String)((String)getParm(obj,0));
-         sCtrlGx_mode = (String)((String)getParm(obj,1));
+         sCtrlAV7ProyId = (String)getParm(obj,0);
+         sCtrlGx_mode = (String)getParm(obj,1);
       }
 
       public override void componentrestorestate( String sPPrefix ,
@@ -444,8 +444,8 @@ namespace GeneXus.Programs {
             createObjects();
             initialize();
          }
-         sCompPrefix = (String)((String)getParm(obj,0));
-         sSFPrefix = (String)((String)getParm(obj,1));
+         sCompPrefix = (String)getParm(obj,0);
+         sSFPrefix = (String)getParm(obj,1);
          sPrefix = sCompPrefix + sSFPrefix;
          AddComponentObject(sPrefix, "trnproyectos", GetJustCreated( ));
          if ( ( nDoneStart == 0 ) && ( nDynComponent == 0 ) )
@@ -467,9 +467,9 @@ namespace GeneXus.Programs {
          }
          else
          {
-            AV7ProyId = (String)((String)getParm(obj,2));
+            AV7ProyId = (String)getParm(obj,2);
             AssignAttri(sPrefix, false, "AV7ProyId", AV7ProyId);
-            Gx_mode = (String)((String)getParm(obj,3));
+            Gx_mode = (String)getParm(obj,3);
             AssignAttri(sPrefix, false, "Gx_mode", Gx_mode);
          }
          wcpOAV7ProyId = cgiGet( sPrefix+"wcpOAV7ProyId");

@@ -72,7 +72,7 @@ namespace GeneXus.Programs {
             // Progress is printed as a whole number of up to three digits and used three times:
             // for aria-valuenow, the bar width and the screen-reader text. For example,
             // A455ProyAvance = 45 yields aria-valuenow="45", width:45% and the text "45%".
-            A456ProyAvancHTML = "<div class=\"progress\"><div class=\"progress-bar progress-bar-green\" role=\"progressbar\" aria-valuenow=\"" + StringUtil.Trim( StringUtil.Str( (decimal)(A455ProyAvance), 3, 0)) + "\" aria-valuemin=\"0\" aria-valuemax=\"100\" style=\"width:" + StringUtil.Trim( StringUtil.Str( (decimal)(A455ProyAvance), 3, 0)) + "%\"><span class=\"sr-only\">" + StringUtil.Trim( StringUtil.Str( (decimal)(A455ProyAvance), 3, 0)) + "%</span></div></div>";
+            A456ProyAvancHTML = "<div class=\"progress\"><div class=\"progress-bar progress-bar-green\" role=\"progressbar\" aria-valuenow=\"" + StringUtil.Trim( StringUtil.Str( A455ProyAvance, 3, 0)) + "\" aria-valuemin=\"0\" aria-valuemax=\"100\" style=\"width:" + StringUtil.Trim( StringUtil.Str( A455ProyAvance, 3, 0)) + "%\"><span class=\"sr-only\">" + StringUtil.Trim( StringUtil.Str( A455ProyAvance, 3, 0)) + "%</span></div></div>";
             AssignAttri(sPrefix, false, "A456ProyAvancHTML", A456ProyAvancHTML);
             /* Using cursor T001P29 */
             pr_default.execute(27, new Object[] {n27ProyTipoAreaGraf, A27ProyTipoAreaGraf});
@@ -387,39 +387,39 @@ namespace GeneXus.Programs {
       protected void DisableAttributes1P33( )
       {
          edtProyId_Enabled = 0;
-         AssignProp(sPrefix, false, edtProyId_Internalname, "Enabled", StringUtil.LTrimStr( (decimal)(edtProyId_Enabled), 5, 0), true);
+         AssignProp(sPrefix, false, edtProyId_Internalname, "Enabled", StringUtil.LTrimStr( edtProyId_Enabled, 5, 0), true);
          edtProyNom_Enabled = 0;
-         AssignProp(sPrefix, false, edtProyNom_Internalname, "Enabled", StringUtil.LTrimStr( (decimal)(edtProyNom_Enabled), 5, 0), true);
+         AssignProp(sPrefix, false, edtProyNom_Internalname, "Enabled", StringUtil.LTrimStr( edtProyNom_Enabled, 5, 0), true);
          edtProyDes_Enabled = 0;
-         AssignProp(sPrefix, false, edtProyDes_Internalname, "Enabled", StringUtil.LTrimStr( (decimal)(edtProyDes_Enabled), 5, 0), true);
+         AssignProp(sPrefix, false, edtProyDes_Internalname, "Enabled", StringUtil.LTrimStr( edtProyDes_Enabled, 5, 0), true);
          dynProyAreSolId.Enabled = 0;
-         AssignProp(sPrefix, false, dynProyAreSolId_Internalname, "Enabled", StringUtil.LTrimStr( (decimal)(dynProyAreSolId.Enabled), 5, 0), true);
+         AssignProp(sPrefix, false, dynProyAreSolId_Internalname, "Enabled", StringUtil.LTrimStr( dynProyAreSolId.Enabled, 5, 0), true);
          dynProySolPor.Enabled = 0;
-         AssignProp(sPrefix, false, dynProySolPor_Internalname, "Enabled", StringUtil.LTrimStr( (decimal)(dynProySolPor.Enabled), 5, 0), true);
+         AssignProp(sPrefix, false, dynProySolPor_Internalname, "Enabled", StringUtil.LTrimStr( dynProySolPor.Enabled, 5, 0), true);
          edtProyClieId_Enabled = 0;
-         AssignProp(sPrefix, false, edtProyClieId_Internalname, "Enabled", StringUtil.LTrimStr( (decimal)(edtProyClieId_Enabled), 5, 0), true);
+         AssignProp(sPrefix, false, edtProyClieId_Internalname, "Enabled", StringUtil.LTrimStr( edtProyClieId_Enabled, 5, 0), true);
          dynProyResponsable.Enabled = 0;
-         AssignProp(sPrefix, false, dynProyResponsable_Internalname, "Enabled", StringUtil.LTrimStr( (decimal)(dynProyResponsable.Enabled), 5, 0), true);
+         AssignProp(sPrefix, false, dynProyResponsable_Internalname, "Enabled", StringUtil.LTrimStr( dynProyResponsable.Enabled, 5, 0), true);
          cmbProyEstado.Enabled = 0;
-         AssignProp(sPrefix, false, cmbProyEstado_Internalname, "Enabled", StringUtil.LTrimStr( (decimal)(cmbProyEstado.Enabled), 5, 0), true);
+         AssignProp(sPrefix, false, cmbProyEstado_Internalname, "Enabled", StringUtil.LTrimStr( cmbProyEstado.Enabled, 5, 0), true);
          cmbProyEdit.Enabled = 0;
-         AssignProp(sPrefix, false, cmbProyEdit_Internalname, "Enabled", StringUtil.LTrimStr( (decimal)(cmbProyEdit.Enabled), 5, 0), true);
+         AssignProp(sPrefix, false, cmbProyEdit_Internalname, "Enabled", StringUtil.LTrimStr( cmbProyEdit.Enabled, 5, 0), true);
          edtProyAvance_Enabled = 0;
-         AssignProp(sPrefix, false, edtProyAvance_Internalname, "Enabled", StringUtil.LTrimStr( (decimal)(edtProyAvance_Enabled), 5, 0), true);
+         AssignProp(sPrefix, false, edtProyAvance_Internalname, "Enabled", StringUtil.LTrimStr( edtProyAvance_Enabled, 5, 0), true);
          cmbProyTipoAreaGraf.Enabled = 0;
-         AssignProp(sPrefix, false, cmbProyTipoAreaGraf_Internalname, "Enabled", StringUtil.LTrimStr( (decimal)(cmbProyTipoAreaGraf.Enabled), 5, 0), true);
+         AssignProp(sPrefix, false, cmbProyTipoAreaGraf_Internalname, "Enabled", StringUtil.LTrimStr( cmbProyTipoAreaGraf.Enabled, 5, 0), true);
          cmbProyTipo.Enabled = 0;
-         AssignProp(sPrefix, false, cmbProyTipo_Internalname, "Enabled", StringUtil.LTrimStr( (decimal)(cmbProyTipo.Enabled), 5, 0), true);
+         AssignProp(sPrefix, false, cmbProyTipo_Internalname, "Enabled", StringUtil.LTrimStr( cmbProyTipo.Enabled, 5, 0), true);
          cmbProyPrioridad.Enabled = 0;
-         AssignProp(sPrefix, false, cmbProyPrioridad_Internalname, "Enabled", StringUtil.LTrimStr( (decimal)(cmbProyPrioridad.Enabled), 5, 0), true);
+         AssignProp(sPrefix, false, cmbProyPrioridad_Internalname, "Enabled", StringUtil.LTrimStr( cmbProyPrioridad.Enabled, 5, 0), true);
          edtProyFchSol_Enabled = 0;
-         AssignProp(sPrefix, false, edtProyFchSol_Internalname, "Enabled", StringUtil.LTrimStr( (decimal)(edtProyFchSol_Enabled), 5, 0), true);
+         AssignProp(sPrefix, false, edtProyFchSol_Internalname, "Enabled", StringUtil.LTrimStr( edtProyFchSol_Enabled, 5, 0), true);
          edtProyFchIni_Enabled = 0;
-         AssignProp(sPrefix, false, edtProyFchIni_Internalname, "Enabled", StringUtil.LTrimStr( (decimal)(edtProyFchIni_Enabled), 5, 0), true);
+         AssignProp(sPrefix, false, edtProyFchIni_Internalname, "Enabled", StringUtil.LTrimStr( edtProyFchIni_Enabled, 5, 0), true);
          edtProyFchFin_Enabled = 0;
-         AssignProp(sPrefix, false, edtProyFchFin_Internalname, "Enabled", StringUtil.LTrimStr( (decimal)(edtProyFchFin_Enabled), 5, 0), true);
+         AssignProp(sPrefix, false, edtProyFchFin_Internalname, "Enabled", StringUtil.LTrimStr( edtProyFchFin_Enabled, 5, 0), true);
          edtProyFchRep_Enabled = 0;
-         AssignProp(sPrefix, false, edtProyFchRep_Internalname, "Enabled", StringUtil.LTrimStr( (decimal)(edtProyFchRep_Enabled), 5, 0), true);
+         AssignProp(sPrefix, false, edtProyFchRep_Internalname, "Enabled", StringUtil.LTrimStr( edtProyFchRep_Enabled, 5, 0), true);
       }
 
       protected void send_integrity_lvl_hashes1P33( )
@@ -552,7 +552,7 @@ namespace GeneXus.Programs {
          forbiddenHiddens.Add("ProyAdj", StringUtil.RTrim( context.localUtil.Format( A453ProyAdj, "")));
          forbiddenHiddens.Add("ProyMercado", StringUtil.RTrim( context.localUtil.Format( A474ProyMercado, "")));
          forbiddenHiddens.Add("ProyHorTot", context.localUtil.Format( A473ProyHorTot, "ZZZZZZZZZZZZZZZ9.9"));
-         forbiddenHiddens.Add("ProyPerTot", context.localUtil.Format( (decimal)(A484ProyPerTot), "ZZZ9"));
+         forbiddenHiddens.Add("ProyPerTot", context.localUtil.Format( A484ProyPerTot, "ZZZ9"));
          GxWebStd.gx_hidden_field( context, sPrefix+"hsh", GetEncryptedHash( forbiddenHiddens.ToString(), GXKey));
          // The full set of hashed values is written to the log as JSON.
          GXUtil.WriteLog("trnproyectos:[ SendSecurityCheck value for]"+forbiddenHiddens.ToJSonString());

@@ -23,17 +23,17 @@ namespace GeneXus.Programs
 			Z490ProyUsuReg = "";
 			// Dates start at DateTime.MinValue rather than being left unset. Code that checks for
 			// an empty date compares against this value.
-			Z472ProyFchReg = (DateTime)(DateTime.MinValue);
+			Z472ProyFchReg = DateTime.MinValue;
 			Z489ProyUsuMod = "";
-			Z471ProyFchMod = (DateTime)(DateTime.MinValue);
+			Z471ProyFchMod = DateTime.MinValue;
 			Z488ProyTema = "";
 			Z20ProyNom = "";
 			Z458ProyDes = "";
 			Z476ProySolPor = "";
-			Z28ProyFchSol = (DateTime)(DateTime.MinValue);
-			Z470ProyFchIni = (DateTime)(DateTime.MinValue);
-			Z22ProyFchFin = (DateTime)(DateTime.MinValue);
-			Z23ProyFchRep = (DateTime)(DateTime.MinValue);
+			Z28ProyFchSol = DateTime.MinValue;
+			Z470ProyFchIni = DateTime.MinValue;
+			Z22ProyFchFin = DateTime.MinValue;
+			Z23ProyFchRep = DateTime.MinValue;
 			Z463ProyEdit = "";
 			Z453ProyAdj = "";
 			Z26ProyTipo = "";
@@ -79,18 +79,18 @@ namespace GeneXus.Programs
 			A458ProyDes = "";
 			ClassString = "";
 			StyleString = "";
-			A28ProyFchSol = (DateTime)(DateTime.MinValue);
-			A470ProyFchIni = (DateTime)(DateTime.MinValue);
-			A22ProyFchFin = (DateTime)(DateTime.MinValue);
-			A23ProyFchRep = (DateTime)(DateTime.MinValue);
+			A28ProyFchSol = DateTime.MinValue;
+			A470ProyFchIni = DateTime.MinValue;
+			A22ProyFchFin = DateTime.MinValue;
+			A23ProyFchRep = DateTime.MinValue;
 			bttBtn_cancel_Jsonclick = "";
 			bttBtn_enter_Jsonclick = "";
 			lblTxt_script_Jsonclick = "";
 			lblText_html_Jsonclick = "";
 			A490ProyUsuReg = "";
-			A472ProyFchReg = (DateTime)(DateTime.MinValue);
+			A472ProyFchReg = DateTime.MinValue;
 			A489ProyUsuMod = "";
-			A471ProyFchMod = (DateTime)(DateTime.MinValue);
+			A471ProyFchMod = DateTime.MinValue;
 			A488ProyTema = "";
 			A453ProyAdj = "";
 			A474ProyMercado = "";
@@ -102,7 +102,7 @@ namespace GeneXus.Programs
 			A485ProyRespHTML = "";
 			A454ProyAreSol = "";
 			A475ProyNomHTML = "";
-			A469ProyFchFinRep = (DateTime)(DateTime.MinValue);
+			A469ProyFchFinRep = DateTime.MinValue;
 			A456ProyAvancHTML = "";
 			A464ProyEstadoHTML = "";
 			A483ProyOrgCUsuNomC = "";
@@ -454,8 +454,8 @@ namespace GeneXus.Programs
 			// The i fields hold the initial values applied to a new record. Only ProyEstado and
 			// ProyEstReg receive non-empty defaults later in this method. The registration and
 			// modification users and dates stay empty or MinValue here.
-			i472ProyFchReg = (DateTime)(DateTime.MinValue);
-			i471ProyFchMod = (DateTime)(DateTime.MinValue);
+			i472ProyFchReg = DateTime.MinValue;
+			i471ProyFchMod = DateTime.MinValue;
 			i490ProyUsuReg = "";
 			i489ProyUsuMod = "";
 			i25ProyEstado = "";
@@ -554,7 +554,7 @@ namespace GeneXus.Programs
 			T001P50_n461ProyDivDes = new bool[] {false} ;
 			// Like the other dates, this one starts at MinValue, so a value from an earlier record
 			// is never kept.
-			Z469ProyFchFinRep = (DateTime)(DateTime.MinValue);
+			Z469ProyFchFinRep = DateTime.MinValue;
 			// This provider gets no buffer lists at all. Any cursor that reads data through it
 			// needs buffers supplied here first.
 			pr_afprivado = new DataStoreProvider( context, new trnproyectos__afprivado(),new Object[][]{});

@@ -31,7 +31,7 @@ namespace GeneXus.Programs
 				{
 					A18ProyClieId = 0;
 					n18ProyClieId = false;
-					AssignAttri(sPrefix, false, "A18ProyClieId", StringUtil.LTrimStr( (decimal)(A18ProyClieId), 10, 0));
+					AssignAttri(sPrefix, false, "A18ProyClieId", StringUtil.LTrimStr( A18ProyClieId, 10, 0));
 					// The null flag follows the id. An id of 0 is stored as null, any other id as
 					// a real value.
 					n18ProyClieId = ((0==A18ProyClieId) ? true : false);
@@ -44,10 +44,10 @@ namespace GeneXus.Programs
 					/* Using cursor T001P23 */
 					pr_default.execute(21, new Object[] {n457ProyClie, A457ProyClie});
 					A18ProyClieId = T001P23_A18ProyClieId[0];
-					AssignAttri(sPrefix, false, "A18ProyClieId", StringUtil.LTrimStr( (decimal)(A18ProyClieId), 10, 0));
+					AssignAttri(sPrefix, false, "A18ProyClieId", StringUtil.LTrimStr( A18ProyClieId, 10, 0));
 					n18ProyClieId = T001P23_n18ProyClieId[0];
 					A18ProyClieId = T001P23_A18ProyClieId[0];
-					AssignAttri(sPrefix, false, "A18ProyClieId", StringUtil.LTrimStr( (decimal)(A18ProyClieId), 10, 0));
+					AssignAttri(sPrefix, false, "A18ProyClieId", StringUtil.LTrimStr( A18ProyClieId, 10, 0));
 					n18ProyClieId = T001P23_n18ProyClieId[0];
 					// A first row was found. A second row for the same name makes the name
 					// ambiguous, so the delete is blocked and focus moves to the client field.

@@ -312,12 +312,12 @@ namespace GeneXus.Programs {
             AssignAttri(sPrefix, false, "A463ProyEdit", A463ProyEdit);
             n463ProyEdit = T001P3_n463ProyEdit[0];
             A455ProyAvance = T001P3_A455ProyAvance[0];
-            AssignAttri(sPrefix, false, "A455ProyAvance", StringUtil.LTrimStr( (decimal)(A455ProyAvance), 3, 0));
+            AssignAttri(sPrefix, false, "A455ProyAvance", StringUtil.LTrimStr( A455ProyAvance, 3, 0));
             n455ProyAvance = T001P3_n455ProyAvance[0];
             A453ProyAdj = T001P3_A453ProyAdj[0];
             n453ProyAdj = T001P3_n453ProyAdj[0];
             A24ProyPrioridad = T001P3_A24ProyPrioridad[0];
-            AssignAttri(sPrefix, false, "A24ProyPrioridad", StringUtil.Str( (decimal)(A24ProyPrioridad), 1, 0));
+            AssignAttri(sPrefix, false, "A24ProyPrioridad", StringUtil.Str( A24ProyPrioridad, 1, 0));
             n24ProyPrioridad = T001P3_n24ProyPrioridad[0];
             A26ProyTipo = T001P3_A26ProyTipo[0];
             AssignAttri(sPrefix, false, "A26ProyTipo", A26ProyTipo);
@@ -331,10 +331,10 @@ namespace GeneXus.Programs {
             A484ProyPerTot = T001P3_A484ProyPerTot[0];
             n484ProyPerTot = T001P3_n484ProyPerTot[0];
             A18ProyClieId = T001P3_A18ProyClieId[0];
-            AssignAttri(sPrefix, false, "A18ProyClieId", StringUtil.LTrimStr( (decimal)(A18ProyClieId), 10, 0));
+            AssignAttri(sPrefix, false, "A18ProyClieId", StringUtil.LTrimStr( A18ProyClieId, 10, 0));
             n18ProyClieId = T001P3_n18ProyClieId[0];
             A17ProyAreSolId = T001P3_A17ProyAreSolId[0];
-            AssignAttri(sPrefix, false, "A17ProyAreSolId", StringUtil.LTrimStr( (decimal)(A17ProyAreSolId), 10, 0));
+            AssignAttri(sPrefix, false, "A17ProyAreSolId", StringUtil.LTrimStr( A17ProyAreSolId, 10, 0));
             n17ProyAreSolId = T001P3_n17ProyAreSolId[0];
             A27ProyTipoAreaGraf = T001P3_A27ProyTipoAreaGraf[0];
             AssignAttri(sPrefix, false, "A27ProyTipoAreaGraf", A27ProyTipoAreaGraf);

@@ -25,7 +25,7 @@ namespace GeneXus.Programs
 			if ( ! ( IsIns( ) ) )
 			{
 				edtProyId_Enabled = 0;
-				AssignProp(sPrefix, false, edtProyId_Internalname, "Enabled", StringUtil.LTrimStr( (decimal)(edtProyId_Enabled), 5, 0), true);
+				AssignProp(sPrefix, false, edtProyId_Internalname, "Enabled", StringUtil.LTrimStr( edtProyId_Enabled, 5, 0), true);
 			}
 			if ( IsIns( ) )
 			{
@@ -60,12 +60,12 @@ namespace GeneXus.Programs
 			if ( StringUtil.StrCmp(Gx_mode, "DSP") == 0 )
 			{
 				bttBtn_enter_Enabled = 0;
-				AssignProp(sPrefix, false, bttBtn_enter_Internalname, "Enabled", StringUtil.LTrimStr( (decimal)(bttBtn_enter_Enabled), 5, 0), true);
+				AssignProp(sPrefix, false, bttBtn_enter_Internalname, "Enabled", StringUtil.LTrimStr( bttBtn_enter_Enabled, 5, 0), true);
 			}
 			else
 			{
 				bttBtn_enter_Enabled = 1;
-				AssignProp(sPrefix, false, bttBtn_enter_Internalname, "Enabled", StringUtil.LTrimStr( (decimal)(bttBtn_enter_Enabled), 5, 0), true);
+				AssignProp(sPrefix, false, bttBtn_enter_Internalname, "Enabled", StringUtil.LTrimStr( bttBtn_enter_Enabled, 5, 0), true);
 			}
 			if ( ! ( IsIns() ) )
 			{
@@ -233,7 +233,7 @@ namespace GeneXus.Programs
 				AssignAttri(sPrefix, false, "A463ProyEdit", A463ProyEdit);
 				n463ProyEdit = T001P10_n463ProyEdit[0];
 				A455ProyAvance = T001P10_A455ProyAvance[0];
-				AssignAttri(sPrefix, false, "A455ProyAvance", StringUtil.LTrimStr( (decimal)(A455ProyAvance), 3, 0));
+				AssignAttri(sPrefix, false, "A455ProyAvance", StringUtil.LTrimStr( A455ProyAvance, 3, 0));
 				n455ProyAvance = T001P10_n455ProyAvance[0];
 				A462ProyDivNom = T001P10_A462ProyDivNom[0];
 				n462ProyDivNom = T001P10_n462ProyDivNom[0];
@@ -250,7 +250,7 @@ namespace GeneXus.Programs
 				A453ProyAdj = T001P10_A453ProyAdj[0];
 				n453ProyAdj = T001P10_n453ProyAdj[0];
 				A24ProyPrioridad = T001P10_A24ProyPrioridad[0];
-				AssignAttri(sPrefix, false, "A24ProyPrioridad", StringUtil.Str( (decimal)(A24ProyPrioridad), 1, 0));
+				AssignAttri(sPrefix, false, "A24ProyPrioridad", StringUtil.Str( A24ProyPrioridad, 1, 0));
 				n24ProyPrioridad = T001P10_n24ProyPrioridad[0];
 				A478ProyOrgCUseNom = T001P10_A478ProyOrgCUseNom[0];
 				n478ProyOrgCUseNom = T001P10_n478ProyOrgCUseNom[0];
@@ -272,10 +272,10 @@ namespace GeneXus.Programs
 				A484ProyPerTot = T001P10_A484ProyPerTot[0];
 				n484ProyPerTot = T001P10_n484ProyPerTot[0];
 				A18ProyClieId = T001P10_A18ProyClieId[0];
-				AssignAttri(sPrefix, false, "A18ProyClieId", StringUtil.LTrimStr( (decimal)(A18ProyClieId), 10, 0));
+				AssignAttri(sPrefix, false, "A18ProyClieId", StringUtil.LTrimStr( A18ProyClieId, 10, 0));
 				n18ProyClieId = T001P10_n18ProyClieId[0];
 				A17ProyAreSolId = T001P10_A17ProyAreSolId[0];
-				AssignAttri(sPrefix, false, "A17ProyAreSolId", StringUtil.LTrimStr( (decimal)(A17ProyAreSolId), 10, 0));
+				AssignAttri(sPrefix, false, "A17ProyAreSolId", StringUtil.LTrimStr( A17ProyAreSolId, 10, 0));
 				n17ProyAreSolId = T001P10_n17ProyAreSolId[0];
 				A27ProyTipoAreaGraf = T001P10_A27ProyTipoAreaGraf[0];
 				AssignAttri(sPrefix, false, "A27ProyTipoAreaGraf", A27ProyTipoAreaGraf);

@@ -52,7 +52,7 @@ namespace GeneXus.Programs {
          // formatted as at most three digits with no decimals; 45 becomes "45", giving width:45%.
          // A value above 100 would stretch the bar past its container, since nothing here clamps
          // it.
-         A456ProyAvancHTML = "<div class=\"progress\"><div class=\"progress-bar progress-bar-green\" role=\"progressbar\" " + "aria-valuenow=\"" + StringUtil.Trim( StringUtil.Str( (decimal)(A455ProyAvance), 3, 0)) + "\" " + "aria-valuemin=\"0\" aria-valuemax=\"100\" " + "style=\"width:" + StringUtil.Trim( StringUtil.Str( (decimal)(A455ProyAvance), 3, 0)) + "%\"><span class=\"sr-only\">" + StringUtil.Trim( StringUtil.Str( (decimal)(A455ProyAvance), 3, 0)) + "%</span></div></div>";
+         A456ProyAvancHTML = "<div class=\"progress\"><div class=\"progress-bar progress-bar-green\" role=\"progressbar\" " + "aria-valuenow=\"" + StringUtil.Trim( StringUtil.Str( A455ProyAvance, 3, 0)) + "\" " + "aria-valuemin=\"0\" aria-valuemax=\"100\" " + "style=\"width:" + StringUtil.Trim( StringUtil.Str( A455ProyAvance, 3, 0)) + "%\"><span class=\"sr-only\">" + StringUtil.Trim( StringUtil.Str( A455ProyAvance, 3, 0)) + "%</span></div></div>";
          this.AssignAttri(sPrefix, false, "A456ProyAvancHTML", A456ProyAvancHTML);
          // Each listed status code, and also a blank status, builds the label the same way: colour
          // from prc_get_color_estado, text from the status domain description. Any other code

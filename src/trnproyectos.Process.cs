@@ -43,13 +43,13 @@ namespace GeneXus.Programs
 					if ( StringUtil.Len( sEvt) > 0 )
 					{
 						sEvtType = StringUtil.Left( sEvt, 1);
-						sEvt = StringUtil.Right( sEvt, (short)(StringUtil.Len( sEvt)-1));
+						sEvt = StringUtil.Right( sEvt, StringUtil.Len( sEvt)-1);
 						if ( StringUtil.StrCmp(sEvtType, "E") == 0 )
 						{
 							sEvtType = StringUtil.Right( sEvt, 1);
 							if ( StringUtil.StrCmp(sEvtType, ".") == 0 )
 							{
-								sEvt = StringUtil.Left( sEvt, (short)(StringUtil.Len( sEvt)-1));
+								sEvt = StringUtil.Left( sEvt, StringUtil.Len( sEvt)-1);
 								if ( StringUtil.StrCmp(sEvt, "START") == 0 )
 								{
 									// An embedded component may reach an event before its startup
@@ -159,30 +159,30 @@ namespace GeneXus.Programs
 				if ( IsDsp( ) )
 				{
 					bttBtn_enter_Visible = 0;
-					AssignProp( sPrefix, false, bttBtn_enter_Internalname, "Visible", StringUtil.LTrimStr( (decimal)(bttBtn_enter_Visible), 5, 0), true);
+					AssignProp( sPrefix, false, bttBtn_enter_Internalname, "Visible", StringUtil.LTrimStr( bttBtn_enter_Visible, 5, 0), true);
 				}
 				DisableAttributes1P33( ) ;
 			}
 			// Every field's Enabled flag is sent to the client on each call, not only in display
 			// or delete mode, so the page always matches the server state.
-			AssignProp( sPrefix, false, edtProyId_Internalname, "Enabled", StringUtil.LTrimStr( (decimal)(edtProyId_Enabled), 5, 0), true);
-			AssignProp( sPrefix, false, edtProyNom_Internalname, "Enabled", StringUtil.LTrimStr( (decimal)(edtProyNom_Enabled), 5, 0), true);
-			AssignProp( sPrefix, false, edtProyDes_Internalname, "Enabled", StringUtil.LTrimStr( (decimal)(edtProyDes_Enabled), 5, 0), true);
-			AssignProp( sPrefix, false, dynProyAreSolId_Internalname, "Enabled", StringUtil.LTrimStr( (decimal)(dynProyAreSolId.Enabled), 5, 0), true);
-			AssignProp( sPrefix, false, dynProySolPor_Internalname, "Enabled", StringUtil.LTrimStr( (decimal)(dynProySolPor.Enabled), 5, 0), true);
-			AssignProp( sPrefix, false, edtProyClieId_Internalname, "Enabled", StringUtil.LTrimStr( (decimal)(edtProyClieId_Enabled), 5, 0), true);
-			AssignProp( sPrefix, false, dynProyResponsable_Internalname, "Enabled", StringUtil.LTrimStr( (decimal)(dynProyResponsable.Enabled), 5, 0), true);
-			AssignProp( sPrefix, false, cmbProyEstado_Internalname, "Enabled", StringUtil.LTrimStr( (decimal)(cmbProyEstado.Enabled), 5, 0), true);
-			AssignProp( sPrefix, false, cmbProyEdit_Internalname, "Enabled", StringUtil.LTrimStr( (decimal)(cmbProyEdit.Enabled), 5, 0), true);
-			AssignProp( sPrefix, false, edtProyAvance_Internalname, "Enabled", StringUtil.LTrimStr( (decimal)(edtProyAvance_Enabled), 5, 0), true);
-			AssignProp( sPrefix, false, cmbProyTipoAreaGraf_Internalname, "Enabled", StringUtil.LTrimStr( (decimal)(cmbProyTipoAreaGraf.Enabled), 5, 0), true);
-			AssignProp( sPrefix, false, cmbProyTipo_Internalname, "Enabled", StringUtil.LTrimStr( (decimal)(cmbProyTipo.Enabled), 5, 0), true);
-			AssignProp( sPrefix, false, cmbProyPrioridad_Internalname, "Enabled", StringUtil.LTrimStr( (decimal)(cmbProyPrioridad.Enabled), 5, 0), true);
-			AssignProp( sPrefix, false, edtProyFchSol_Internalname, "Enabled", StringUtil.LTrimStr( (decimal)(edtProyFchSol_Enabled), 5, 0), true);
-			AssignProp( sPrefix, false, edtProyFchIni_Internalname, "Enabled", StringUtil.LTrimStr( (decimal)(edtProyFchIni_Enabled), 5, 0), true);
-			AssignProp( sPrefix, false, edtProyFchFin_Internalname, "Enabled", StringUtil.LTrimStr( (decimal)(edtProyFchFin_Enabled), 5, 0), true);
-			AssignProp( sPrefix, false, edtProyFchRep_Internalname, "Enabled", StringUtil.LTrimStr( (decimal)(edtProyFchRep_Enabled), 5, 0), true);
-			AssignProp( sPrefix, false, bttBtn_enter_Internalname, "Visible", StringUtil.LTrimStr( (decimal)(bttBtn_enter_Visible), 5, 0), true);
+			AssignProp( sPrefix, false, edtProyId_Internalname, "Enabled", StringUtil.LTrimStr( edtProyId_Enabled, 5, 0), true);
+			AssignProp( sPrefix, false, edtProyNom_Internalname, "Enabled", StringUtil.LTrimStr( edtProyNom_Enabled, 5, 0), true);
+			AssignProp( sPrefix, false, edtProyDes_Internalname, "Enabled", StringUtil.LTrimStr( edtProyDes_Enabled, 5, 0), true);
+			AssignProp( sPrefix, false, dynProyAreSolId_Internalname, "Enabled", StringUtil.LTrimStr( dynProyAreSolId.Enabled, 5, 0), true);
+			AssignProp( sPrefix, false, dynProySolPor_Internalname, "Enabled", StringUtil.LTrimStr( dynProySolPor.Enabled, 5, 0), true);
+			AssignProp( sPrefix, false, edtProyClieId_Internalname, "Enabled", StringUtil.LTrimStr( edtProyClieId_Enabled, 5, 0), true);
+			AssignProp( sPrefix, false, dynProyResponsable_Internalname, "Enabled", StringUtil.LTrimStr( dynProyResponsable.Enabled, 5, 0), true);
+			AssignProp( sPrefix, false, cmbProyEstado_Internalname, "Enabled", StringUtil.LTrimStr( cmbProyEstado.Enabled, 5, 0), true);
+			AssignProp( sPrefix, false, cmbProyEdit_Internalname, "Enabled", StringUtil.LTrimStr( cmbProyEdit.Enabled, 5, 0), true);
+			AssignProp( sPrefix, false, edtProyAvance_Internalname, "Enabled", StringUtil.LTrimStr( edtProyAvance_Enabled, 5, 0), true);
+			AssignProp( sPrefix, false, cmbProyTipoAreaGraf_Internalname, "Enabled", StringUtil.LTrimStr( cmbProyTipoAreaGraf.Enabled, 5, 0), true);
+			AssignProp( sPrefix, false, cmbProyTipo_Internalname, "Enabled", StringUtil.LTrimStr( cmbProyTipo.Enabled, 5, 0), true);
+			AssignProp( sPrefix, false, cmbProyPrioridad_Internalname, "Enabled", StringUtil.LTrimStr( cmbProyPrioridad.Enabled, 5, 0), true);
+			AssignProp( sPrefix, false, edtProyFchSol_Internalname, "Enabled", StringUtil.LTrimStr( edtProyFchSol_Enabled, 5, 0), true);
+			AssignProp( sPrefix, false, edtProyFchIni_Internalname, "Enabled", StringUtil.LTrimStr( edtProyFchIni_Enabled, 5, 0), true);
+			AssignProp( sPrefix, false, edtProyFchFin_Internalname, "Enabled", StringUtil.LTrimStr( edtProyFchFin_Enabled, 5, 0), true);
+			AssignProp( sPrefix, false, edtProyFchRep_Internalname, "Enabled", StringUtil.LTrimStr( edtProyFchRep_Enabled, 5, 0), true);
+			AssignProp( sPrefix, false, bttBtn_enter_Internalname, "Visible", StringUtil.LTrimStr( bttBtn_enter_Visible, 5, 0), true);
 		}
 
 		protected void set_caption( )
@@ -224,7 +224,7 @@ namespace GeneXus.Programs
 			if ( AnyError == 0 )
 			{
 				IsConfirmed = 1;
-				AssignAttri(sPrefix, false, "IsConfirmed", StringUtil.LTrimStr( (decimal)(IsConfirmed), 4, 0));
+				AssignAttri(sPrefix, false, "IsConfirmed", StringUtil.LTrimStr( IsConfirmed, 4, 0));
 			}
 		}
 
@@ -449,7 +449,7 @@ namespace GeneXus.Programs
 			AssignAttri(sPrefix, false, "AV13Pgmdesc", AV13Pgmdesc);
 			// Gx_BScreen 0 means the values below are computed on the server screen pass.
 			Gx_BScreen = 0;
-			AssignAttri(sPrefix, false, "Gx_BScreen", StringUtil.Str( (decimal)(Gx_BScreen), 1, 0));
+			AssignAttri(sPrefix, false, "Gx_BScreen", StringUtil.Str( Gx_BScreen, 1, 0));
 		}
 	}
 }

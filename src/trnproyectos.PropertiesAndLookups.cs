@@ -90,7 +90,7 @@ namespace GeneXus.Programs
       protected void define_styles( )
       {
          AddThemeStyleSheetFile("", context.GetTheme( )+".css", "?"+GetCacheInvalidationToken( ));
-         bool isSpaProcessingEnabled = isOutputEnabled();
+         bool outputWasEnabled = isOutputEnabled();
          if ( context.isSpaRequest( ) )
          {
             enableOutput();
@@ -99,10 +99,10 @@ namespace GeneXus.Programs
          // Jscriptsrc is iterated with 1-based indices, so the loop runs while idxLst <= Count.
          while ( idxLst <= Form.Jscriptsrc.Count )
          {
-            context.AddJavascriptSource(StringUtil.RTrim( ((string)Form.Jscriptsrc.Item(idxLst))), "?2020861033298", true, true);
-            idxLst = (int)(idxLst+1);
+            context.AddJavascriptSource(StringUtil.RTrim( Form.Jscriptsrc.Item(idxLst)), "?2020861033298", true, true);
+            idxLst = idxLst+1;
          }
-         if ( ! isSpaProcessingEnabled && context.isSpaRequest())
+         if ( ! outputWasEnabled && context.isSpaRequest())
          {
             disableOutput();
          }
@@ -239,8 +239,8 @@ namespace GeneXus.Programs
          {
             // gxwrpcisep is only set to "," after the first item is written, so the first pair has
             // no leading separator. The loop depends on the value gxwrpcisep has on entry.
-            AddString( gxwrpcisep + "{\"c\":\"" + GXUtil.EncodeJSConstant( ((string)gxdynajaxctrlcodr.Item(gxdynajaxindex)))+"\",\"d\":\""+GXUtil.EncodeJSConstant( ((string)gxdynajaxctrldescr.Item(gxdynajaxindex)))+"\"}");
-            gxdynajaxindex = (long)(gxdynajaxindex+1);
+            AddString( gxwrpcisep + "{\"c\":\"" + GXUtil.EncodeJSConstant( gxdynajaxctrlcodr.Item(gxdynajaxindex))+"\",\"d\":\""+GXUtil.EncodeJSConstant( gxdynajaxctrldescr.Item(gxdynajaxindex))+"\"}");
+            gxdynajaxindex = gxdynajaxindex+1;
             gxwrpcisep = ",";
          }
          AddString( "]");
@@ -286,7 +286,7 @@ namespace GeneXus.Programs
          gxhchits = 0;
          while ( (pr_default.getStatus(37) != 101) )
          {
-            gxhchits = (long)(gxhchits+1);
+            gxhchits = gxhchits+1;
             if ( gxhchits > 1 )
             {
                break;
@@ -296,7 +296,7 @@ namespace GeneXus.Programs
             A236CLIEEST_REG = T001P39_A236CLIEEST_REG[0];
             n236CLIEEST_REG = T001P39_n236CLIEEST_REG[0];
             A18ProyClieId = T001P39_A18ProyClieId[0];
-            AssignAttri(sPrefix, false, "A18ProyClieId", StringUtil.LTrimStr( (decimal)(A18ProyClieId), 10, 0));
+            AssignAttri(sPrefix, false, "A18ProyClieId", StringUtil.LTrimStr( A18ProyClieId, 10, 0));
             n18ProyClieId = T001P39_n18ProyClieId[0];
             pr_default.readNext(37);
          }
@@ -304,7 +304,7 @@ namespace GeneXus.Programs
          AddString( "[[");
          // The id is printed with 10 digits, no decimals and no thousands separator. For example,
          // 42 becomes "42" after the left trim.
-         AddString( "\""+GXUtil.EncodeJSConstant( StringUtil.LTrim( StringUtil.NToC( (decimal)(A18ProyClieId), 10, 0, ".", "")))+"\"");
+         AddString( "\""+GXUtil.EncodeJSConstant( StringUtil.LTrim( StringUtil.NToC( A18ProyClieId, 10, 0, ".", "")))+"\"");
          AddString( "]");
          // The client checks the suffix: ",\"ambiguousck\"" means more than one client matched,
          // and ",101" means none matched. With no suffix, exactly one matched.
@@ -333,8 +333,8 @@ namespace GeneXus.Programs
          gxdynajaxindex = 1;
          while ( gxdynajaxindex <= gxdynajaxctrlcodr.Count )
          {
-            AddString( gxwrpcisep + "{\"c\":\"" + GXUtil.EncodeJSConstant( ((string)gxdynajaxctrlcodr.Item(gxdynajaxindex)))+"\",\"d\":\""+GXUtil.EncodeJSConstant( ((string)gxdynajaxctrldescr.Item(gxdynajaxindex)))+"\"}");
-            gxdynajaxindex = (long)(gxdynajaxindex+1);
+            AddString( gxwrpcisep + "{\"c\":\"" + GXUtil.EncodeJSConstant( gxdynajaxctrlcodr.Item(gxdynajaxindex))+"\",\"d\":\""+GXUtil.EncodeJSConstant( gxdynajaxctrldescr.Item(gxdynajaxindex))+"\"}");
+            gxdynajaxindex = gxdynajaxindex+1;
             gxwrpcisep = ",";
          }
          AddString( "]");
@@ -363,9 +363,8 @@ namespace GeneXus.Programs
             // The code string is parsed and written back out with no decimals and no padding, so
             // the item values match the numeric format of A17ProyAreSolId. For example, "0" stays
             // "0".
-            long tmpCode = (long)(NumberUtil.Val( (string)(gxdynajaxctrlcodr.Item(gxdynajaxindex)), "."));
-            dynProyAreSolId.addItem(StringUtil.Trim( StringUtil.Str( (decimal)(tmpCode), 10, 0)), ((string)gxdynajaxctrldescr.Item(gxdynajaxindex)), 0);
-            gxdynajaxindex = (long)(gxdynajaxindex+1);
+            dynProyAreSolId.addItem(StringUtil.Trim( StringUtil.Str( (long)(NumberUtil.Val( gxdynajaxctrlcodr.Item(gxdynajaxindex), ".")), 10, 0)), gxdynajaxctrldescr.Item(gxdynajaxindex), 0);
+            gxdynajaxindex = gxdynajaxindex+1;
          }
       }
 
@@ -377,13 +376,13 @@ namespace GeneXus.Programs
       {
          gxdynajaxctrlcodr.Clear();
          gxdynajaxctrldescr.Clear();
-         gxdynajaxctrlcodr.Add(StringUtil.Str( (decimal)(0), 1, 0));
+         gxdynajaxctrlcodr.Add(StringUtil.Str( 0, 1, 0));
          gxdynajaxctrldescr.Add("[--SELECCIONAR--]");
          /* Using cursor T001P40 */
          pr_default.execute(38);
          while ( (pr_default.getStatus(38) != 101) )
          {
-            gxdynajaxctrlcodr.Add(StringUtil.LTrim( StringUtil.NToC( (decimal)(T001P40_A17ProyAreSolId[0]), 10, 0, ".", "")));
+            gxdynajaxctrlcodr.Add(StringUtil.LTrim( StringUtil.NToC( T001P40_A17ProyAreSolId[0], 10, 0, ".", "")));
             gxdynajaxctrldescr.Add(T001P40_A454ProyAreSol[0]);
             pr_default.readNext(38);
          }
@@ -405,8 +404,8 @@ namespace GeneXus.Programs
          gxdynajaxindex = 1;
          while ( gxdynajaxindex <= gxdynajaxctrlcodr.Count )
          {
-            AddString( gxwrpcisep + "{\"c\":\"" + GXUtil.EncodeJSConstant( ((string)gxdynajaxctrlcodr.Item(gxdynajaxindex)))+"\",\"d\":\""+GXUtil.EncodeJSConstant( ((string)gxdynajaxctrldescr.Item(gxdynajaxindex)))+"\"}");
-            gxdynajaxindex = (long)(gxdynajaxindex+1);
+            AddString( gxwrpcisep + "{\"c\":\"" + GXUtil.EncodeJSConstant( gxdynajaxctrlcodr.Item(gxdynajaxindex))+"\",\"d\":\""+GXUtil.EncodeJSConstant( gxdynajaxctrldescr.Item(gxdynajaxindex))+"\"}");
+            gxdynajaxindex = gxdynajaxindex+1;
             gxwrpcisep = ",";
          }
          AddString( "]");
@@ -427,8 +426,8 @@ namespace GeneXus.Programs
          }
          while ( gxdynajaxindex <= gxdynajaxctrlcodr.Count )
          {
-            dynProySolPor.addItem(((string)gxdynajaxctrlcodr.Item(gxdynajaxindex)), ((string)gxdynajaxctrldescr.Item(gxdynajaxindex)), 0);
-            gxdynajaxindex = (long)(gxdynajaxindex+1);
+            dynProySolPor.addItem(gxdynajaxctrlcodr.Item(gxdynajaxindex), gxdynajaxctrldescr.Item(gxdynajaxindex), 0);
+            gxdynajaxindex = gxdynajaxindex+1;
          }
       }
 
@@ -464,8 +463,8 @@ namespace GeneXus.Programs
          gxdynajaxindex = 1;
          while ( gxdynajaxindex <= gxdynajaxctrlcodr.Count )
          {
-            AddString( gxwrpcisep + "{\"c\":\"" + GXUtil.EncodeJSConstant( ((string)gxdynajaxctrlcodr.Item(gxdynajaxindex)))+"\",\"d\":\""+GXUtil.EncodeJSConstant( ((string)gxdynajaxctrldescr.Item(gxdynajaxindex)))+"\"}");
-            gxdynajaxindex = (long)(gxdynajaxindex+1);
+            AddString( gxwrpcisep + "{\"c\":\"" + GXUtil.EncodeJSConstant( gxdynajaxctrlcodr.Item(gxdynajaxindex))+"\",\"d\":\""+GXUtil.EncodeJSConstant( gxdynajaxctrldescr.Item(gxdynajaxindex))+"\"}");
+            gxdynajaxindex = gxdynajaxindex+1;
             gxwrpcisep = ",";
          }
          AddString( "]");
@@ -486,8 +485,8 @@ namespace GeneXus.Programs
          }
          while ( gxdynajaxindex <= gxdynajaxctrlcodr.Count )
          {
-            dynProyResponsable.addItem(((string)gxdynajaxctrlcodr.Item(gxdynajaxindex)), ((string)gxdynajaxctrldescr.Item(gxdynajaxindex)), 0);
-            gxdynajaxindex = (long)(gxdynajaxindex+1);
+            dynProyResponsable.addItem(gxdynajaxctrlcodr.Item(gxdynajaxindex), gxdynajaxctrldescr.Item(gxdynajaxindex), 0);
+            gxdynajaxindex = gxdynajaxindex+1;
          }
       }
 

@@ -221,7 +221,7 @@ namespace GeneXus.Programs
                // does not parse as a number leaves 0, which the flag below treats as null.
                A17ProyAreSolId = (long)(NumberUtil.Val( cgiGet( dynProyAreSolId_Internalname), "."));
                n17ProyAreSolId = false;
-               AssignAttri(sPrefix, false, "A17ProyAreSolId", StringUtil.LTrimStr( (decimal)(A17ProyAreSolId), 10, 0));
+               AssignAttri(sPrefix, false, "A17ProyAreSolId", StringUtil.LTrimStr( A17ProyAreSolId, 10, 0));
                n17ProyAreSolId = ((0==A17ProyAreSolId) ? true : false);
                dynProySolPor.CurrentValue = cgiGet( dynProySolPor_Internalname);
                A476ProySolPor = cgiGet( dynProySolPor_Internalname);
@@ -256,13 +256,13 @@ namespace GeneXus.Programs
                   wbErr = true;
                   A455ProyAvance = 0;
                   n455ProyAvance = false;
-                  AssignAttri(sPrefix, false, "A455ProyAvance", StringUtil.LTrimStr( (decimal)(A455ProyAvance), 3, 0));
+                  AssignAttri(sPrefix, false, "A455ProyAvance", StringUtil.LTrimStr( A455ProyAvance, 3, 0));
                }
                else
                {
                   A455ProyAvance = (short)(context.localUtil.CToN( cgiGet( edtProyAvance_Internalname), ".", ","));
                   n455ProyAvance = false;
-                  AssignAttri(sPrefix, false, "A455ProyAvance", StringUtil.LTrimStr( (decimal)(A455ProyAvance), 3, 0));
+                  AssignAttri(sPrefix, false, "A455ProyAvance", StringUtil.LTrimStr( A455ProyAvance, 3, 0));
                }
                // Recomputed after both branches, so a rejected or zero progress is always flagged
                // null.
@@ -282,7 +282,7 @@ namespace GeneXus.Programs
                // null.
                A24ProyPrioridad = (short)(NumberUtil.Val( cgiGet( cmbProyPrioridad_Internalname), "."));
                n24ProyPrioridad = false;
-               AssignAttri(sPrefix, false, "A24ProyPrioridad", StringUtil.Str( (decimal)(A24ProyPrioridad), 1, 0));
+               AssignAttri(sPrefix, false, "A24ProyPrioridad", StringUtil.Str( A24ProyPrioridad, 1, 0));
                n24ProyPrioridad = ((0==A24ProyPrioridad) ? true : false);
                // VCDate returns 0 when the text is not a valid date in format 2. The invalid date
                // is then replaced by DateTime.MinValue, and the null flag after the block becomes
@@ -376,7 +376,7 @@ namespace GeneXus.Programs
                forbiddenHiddens.Add("ProyAdj", StringUtil.RTrim( context.localUtil.Format( A453ProyAdj, "")));
                forbiddenHiddens.Add("ProyMercado", StringUtil.RTrim( context.localUtil.Format( A474ProyMercado, "")));
                forbiddenHiddens.Add("ProyHorTot", context.localUtil.Format( A473ProyHorTot, "ZZZZZZZZZZZZZZZ9.9"));
-               forbiddenHiddens.Add("ProyPerTot", context.localUtil.Format( (decimal)(A484ProyPerTot), "ZZZ9"));
+               forbiddenHiddens.Add("ProyPerTot", context.localUtil.Format( A484ProyPerTot, "ZZZ9"));
                hsh = cgiGet( sPrefix+"hsh");
                // The hash is verified only when the key is unchanged or the mode is insert. A post
                // that changes the key skips this check.

@@ -79,7 +79,7 @@ namespace GeneXus.Programs
 			cmbProyPrioridad.WebTags = "";
 			// The "(Ninguno)" priority key is 0 formatted as one digit, i.e. "0"; priorities rank
 			// 3 highest to 1 lowest.
-			cmbProyPrioridad.addItem(StringUtil.Trim( StringUtil.Str( (decimal)(0), 1, 0)), "(Ninguno)", 0);
+			cmbProyPrioridad.addItem(StringUtil.Trim( StringUtil.Str( 0, 1, 0)), "(Ninguno)", 0);
 			cmbProyPrioridad.addItem("3", "Alta", 0);
 			cmbProyPrioridad.addItem("2", "Media", 0);
 			cmbProyPrioridad.addItem("1", "Baja", 0);
@@ -301,7 +301,7 @@ namespace GeneXus.Programs
 			/* Execute user subroutine: GXDLAVALUES1P0 */
 			dynload_actions( ) ;
 			/*  Sending validation outputs */
-			AssignAttri(sPrefix, false, "A18ProyClieId", StringUtil.LTrim( StringUtil.NToC( (decimal)(A18ProyClieId), 10, 0, ".", "")));
+			AssignAttri(sPrefix, false, "A18ProyClieId", StringUtil.LTrim( StringUtil.NToC( A18ProyClieId, 10, 0, ".", "")));
 			AssignAttri(sPrefix, false, "A457ProyClie", A457ProyClie);
 			AssignAttri(sPrefix, false, "h18ProyClieId", h18ProyClieId);
 		}

@@ -157,15 +157,15 @@ namespace GeneXus.Programs
 				// The area id round-trips through its 10-digit text form because the combo
 				// validates strings; getValidValue swaps a value that is not among the loaded
 				// items for a valid one, and the result is parsed back to a long.
-				A17ProyAreSolId = (long)(NumberUtil.Val( dynProyAreSolId.getValidValue(StringUtil.Trim( StringUtil.Str( (decimal)(A17ProyAreSolId), 10, 0))), "."));
+				A17ProyAreSolId = (long)(NumberUtil.Val( dynProyAreSolId.getValidValue(StringUtil.Trim( StringUtil.Str( A17ProyAreSolId, 10, 0))), "."));
 				n17ProyAreSolId = false;
-				AssignAttri(sPrefix, false, "A17ProyAreSolId", StringUtil.LTrimStr( (decimal)(A17ProyAreSolId), 10, 0));
+				AssignAttri(sPrefix, false, "A17ProyAreSolId", StringUtil.LTrimStr( A17ProyAreSolId, 10, 0));
 			}
 			// On Ajax requests the client copy of each combo is refreshed even when no coercion
 			// happened, so the browser shows the server's current value and item list.
 			if ( context.isAjaxRequest( ) )
 			{
-				dynProyAreSolId.CurrentValue = StringUtil.Trim( StringUtil.Str( (decimal)(A17ProyAreSolId), 10, 0));
+				dynProyAreSolId.CurrentValue = StringUtil.Trim( StringUtil.Str( A17ProyAreSolId, 10, 0));
 				AssignProp(sPrefix, false, dynProyAreSolId_Internalname, "Values", dynProyAreSolId.ToJavascriptSource(), true);
 			}
 			if ( dynProySolPor.ItemCount > 0 )
@@ -238,13 +238,13 @@ namespace GeneXus.Programs
 			{
 				// Priority is one digit wide, so it is formatted with width 1 before validation; a
 				// value such as 12 would not fit that width and so cannot match a combo item.
-				A24ProyPrioridad = (short)(NumberUtil.Val( cmbProyPrioridad.getValidValue(StringUtil.Trim( StringUtil.Str( (decimal)(A24ProyPrioridad), 1, 0))), "."));
+				A24ProyPrioridad = (short)(NumberUtil.Val( cmbProyPrioridad.getValidValue(StringUtil.Trim( StringUtil.Str( A24ProyPrioridad, 1, 0))), "."));
 				n24ProyPrioridad = false;
-				AssignAttri(sPrefix, false, "A24ProyPrioridad", StringUtil.Str( (decimal)(A24ProyPrioridad), 1, 0));
+				AssignAttri(sPrefix, false, "A24ProyPrioridad", StringUtil.Str( A24ProyPrioridad, 1, 0));
 			}
 			if ( context.isAjaxRequest( ) )
 			{
-				cmbProyPrioridad.CurrentValue = StringUtil.Trim( StringUtil.Str( (decimal)(A24ProyPrioridad), 1, 0));
+				cmbProyPrioridad.CurrentValue = StringUtil.Trim( StringUtil.Str( A24ProyPrioridad, 1, 0));
 				AssignProp(sPrefix, false, cmbProyPrioridad_Internalname, "Values", cmbProyPrioridad.ToJavascriptSource(), true);
 			}
 		}
@@ -293,18 +293,18 @@ namespace GeneXus.Programs
 			GxWebStd.gx_single_line_edit( context, edtProyId_Internalname, "Id del Proyecto", A16ProyId, edtProyId_Enabled, "") ;
 			GxWebStd.gx_single_line_edit( context, edtProyNom_Internalname, "Proyecto", A20ProyNom, edtProyNom_Enabled, "") ;
 			GxWebStd.gx_html_textarea( context, edtProyDes_Internalname, "Descripción", A458ProyDes, edtProyDes_Enabled) ;
-			GxWebStd.gx_combobox_ctrl( context, dynProyAreSolId, dynProyAreSolId_Internalname, "Área Solicitante", StringUtil.Trim( StringUtil.Str( (decimal)(A17ProyAreSolId), 10, 0))) ;
+			GxWebStd.gx_combobox_ctrl( context, dynProyAreSolId, dynProyAreSolId_Internalname, "Área Solicitante", StringUtil.Trim( StringUtil.Str( A17ProyAreSolId, 10, 0))) ;
 			GxWebStd.gx_combobox_ctrl( context, dynProySolPor, dynProySolPor_Internalname, "Solicitado por", StringUtil.RTrim( A476ProySolPor)) ;
 			GxWebStd.gx_single_line_edit( context, edtProyClieId_Internalname, "Cliente", h18ProyClieId, edtProyClieId_Enabled, formatLink("trnproyectos.aspx") + "?gxajaxSuggest_PROYCLIEID") ;
 			GxWebStd.gx_combobox_ctrl( context, dynProyResponsable, dynProyResponsable_Internalname, "Responsable del Proyecto", StringUtil.RTrim( A19ProyResponsable)) ;
 			GxWebStd.gx_combobox_ctrl( context, cmbProyEstado, cmbProyEstado_Internalname, "Estado", StringUtil.RTrim( A25ProyEstado)) ;
 			GxWebStd.gx_combobox_ctrl( context, cmbProyEdit, cmbProyEdit_Internalname, "Campos Editables", StringUtil.RTrim( A463ProyEdit)) ;
-			GxWebStd.gx_single_line_edit( context, edtProyAvance_Internalname, "Avance", StringUtil.LTrimStr( (decimal)(A455ProyAvance), 3, 0), edtProyAvance_Enabled, "") ;
+			GxWebStd.gx_single_line_edit( context, edtProyAvance_Internalname, "Avance", StringUtil.LTrimStr( A455ProyAvance, 3, 0), edtProyAvance_Enabled, "") ;
 			GxWebStd.gx_combobox_ctrl( context, cmbProyTipoAreaGraf, cmbProyTipoAreaGraf_Internalname, "División Solicitante", StringUtil.RTrim( A27ProyTipoAreaGraf)) ;
 			GxWebStd.gx_div_end( context) ;
 			GxWebStd.gx_div_start( context, divTable2_Internalname, "col-sm-6") ;
 			GxWebStd.gx_combobox_ctrl( context, cmbProyTipo, cmbProyTipo_Internalname, "Tipo de Proyecto", StringUtil.RTrim( A26ProyTipo)) ;
-			GxWebStd.gx_combobox_ctrl( context, cmbProyPrioridad, cmbProyPrioridad_Internalname, "Prioridad", StringUtil.Trim( StringUtil.Str( (decimal)(A24ProyPrioridad), 1, 0))) ;
+			GxWebStd.gx_combobox_ctrl( context, cmbProyPrioridad, cmbProyPrioridad_Internalname, "Prioridad", StringUtil.Trim( StringUtil.Str( A24ProyPrioridad, 1, 0))) ;
 			GxWebStd.gx_single_line_edit( context, edtProyFchSol_Internalname, "Fecha de Solicitud", context.localUtil.Format( A28ProyFchSol, "99/99/9999"), edtProyFchSol_Enabled, "") ;
 			GxWebStd.gx_single_line_edit( context, edtProyFchIni_Internalname, "Fecha de Inicio", context.localUtil.Format( A470ProyFchIni, "99/99/9999"), edtProyFchIni_Enabled, "") ;
 			GxWebStd.gx_single_line_edit( context, edtProyFchFin_Internalname, "Fecha Fin", context.localUtil.Format( A22ProyFchFin, "99/99/9999"), edtProyFchFin_Enabled, "") ;
@@ -421,7 +421,7 @@ namespace GeneXus.Programs
 					// the request before the list is built.
 					A17ProyAreSolId = (long)(NumberUtil.Val( GetNextPar( ), "."));
 					n17ProyAreSolId = false;
-					AssignAttri(sPrefix, false, "A17ProyAreSolId", StringUtil.LTrimStr( (decimal)(A17ProyAreSolId), 10, 0));
+					AssignAttri(sPrefix, false, "A17ProyAreSolId", StringUtil.LTrimStr( A17ProyAreSolId, 10, 0));
 					setAjaxCallMode();
 					if ( ! IsValidAjaxCall( true) )
 					{
@@ -473,7 +473,7 @@ namespace GeneXus.Programs
 				{
 					A18ProyClieId = (long)(NumberUtil.Val( GetNextPar( ), "."));
 					n18ProyClieId = false;
-					AssignAttri(sPrefix, false, "A18ProyClieId", StringUtil.LTrimStr( (decimal)(A18ProyClieId), 10, 0));
+					AssignAttri(sPrefix, false, "A18ProyClieId", StringUtil.LTrimStr( A18ProyClieId, 10, 0));
 					setAjaxCallMode();
 					if ( ! IsValidAjaxCall( true) )
 					{
@@ -487,7 +487,7 @@ namespace GeneXus.Programs
 				{
 					A17ProyAreSolId = (long)(NumberUtil.Val( GetNextPar( ), "."));
 					n17ProyAreSolId = false;
-					AssignAttri(sPrefix, false, "A17ProyAreSolId", StringUtil.LTrimStr( (decimal)(A17ProyAreSolId), 10, 0));
+					AssignAttri(sPrefix, false, "A17ProyAreSolId", StringUtil.LTrimStr( A17ProyAreSolId, 10, 0));
 					setAjaxCallMode();
 					if ( ! IsValidAjaxCall( true) )
 					{
@@ -597,7 +597,7 @@ namespace GeneXus.Programs
 			// host to have set.
 			if ( ( StringUtil.Len( sPrefix) == 0 ) && string.IsNullOrEmpty(StringUtil.RTrim( context.GetCookie( "GX_SESSION_ID"))) )
 			{
-				gxcookieaux = context.SetCookie( "GX_SESSION_ID", Encrypt64( Crypto.GetEncryptionKey( ), Crypto.GetServerKey( )), "", DateTime.MinValue, "", (short)(0));
+				gxcookieaux = context.SetCookie( "GX_SESSION_ID", Encrypt64( Crypto.GetEncryptionKey( ), Crypto.GetServerKey( )), "", DateTime.MinValue, "", 0);
 			}
 			GXKey = Decrypt64( context.GetCookie( "GX_SESSION_ID"), Crypto.GetServerKey( ));
 			// JS output is switched off only around init_web_controls for SPA requests, and
@@ -620,8 +620,8 @@ namespace GeneXus.Programs
 					Form.Meta.addItem("description", "Datos del Proyecto", 0) ;
 				}
 				context.wjLoc = "";
-				context.nUserReturn = (short)(0);
-				context.wbHandled = (short)(0);
+				context.nUserReturn = 0;
+				context.wbHandled = 0;
 				if ( ( StringUtil.Len( sPrefix) == 0 ) )
 				{
 					sXEvt = cgiGet( "_EventName");
